@@ -6,6 +6,7 @@ namespace DrariLin
     public enum FlowStyle
     {     
         PPX,
+        IC = PPX,   //IC 流程即 PPX
         PP,
         FICA,
         DD,

@@ -1,9 +1,7 @@
 using Be.Windows.Forms;
 using CommTools;
-using DrariLin.DBO;
 using DrariLin.Interaction;
 using DrariLin.WorkFlows;
-using CalriDex;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -11,7 +11,6 @@ using System.Text;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using CommTools.Plc;
 using System.Linq.Expressions;
 using System.Management;
 using System.Net.NetworkInformation;
@@ -685,7 +684,6 @@ namespace DrariLin
                 {
                     return;
                 }
-                hexBox.Updata.Clear();
                 Stream stream = new MemoryStream(data);
                 DynamicFileByteProvider reDynamic = new DynamicFileByteProvider(stream);
                 hexBox.ByteProvider = reDynamic;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DrariLin.Interaction;
 using Be.Windows.Forms;
 using CommTools;
-using DrariLin.BusinessLayer;
 
 namespace DrariLin
 {

@@ -90,7 +90,7 @@ namespace DrariLin
                 frm.Show(this);
 
                 #region 从服务器加载图片
-                Global.Client = new DrariLinServiceSoapClient("DrariLinServiceSoap", "http://203.0.113.10/DrariLinService.asmx");
+                Global.Client = new DrariLinServiceSoapClient("DrariLinServiceSoap");
                 try
                 {
                     string ver = CommonTools.ReadConfig("ver");
@@ -101,7 +101,7 @@ namespace DrariLin
                     {
                         //删除原目录中文件
                         List<String> SourceFiles = new List<string>();
-                        SourceFiles = CommonTools.GetCurrFileList(@"image\DrariLin\", ref SourceFiles);
+                        SourceFiles = Tools.GetFileList(@"image\DrariLin\", ref SourceFiles);
                         if (SourceFiles.Count > 0)
                         {
                             foreach (var item in SourceFiles)
@@ -287,7 +287,7 @@ namespace DrariLin
             {
                 if (item.Name.Substring(item.Name.Length - 4, 4).ToLower() == ".bmp")
                 {
-                    var imgpath = @"image\DrariLin\" + item.Name;
+                    var imgpath = item.FullName;
                     var img = Image.FromFile(imgpath);
                     Global.ImgList.Add(img);
                 }

@@ -72,7 +72,7 @@ namespace DrariLin
 
                 // The client must exist before SoftInit, because DeviceArrival calls
                 // Global.Client.GetDateTime.
-                Global.Client = new DrariLinServiceSoapClient("DrariLinServiceSoap", "http://203.0.113.10/DrariLinService.asmx");
+                Global.Client = new DrariLinServiceSoapClient("DrariLinServiceSoap");
 
                 //自适应界面
                 GetAllInitInfo(Controls[0]);
@@ -92,7 +92,7 @@ namespace DrariLin
                 // number. Any failure in the fetch, the split or the parse reaches the catch below
                 // and ends the process.
                 string file = CommonTools.ReadConfig("UpdateServer") + CommonTools.ReadConfig("CheckFile");
-                string sRet = HttpHelper.GetTxtFile(file);
+                string sRet = Tools.GetTxtFile(file, "GB2312");
                 string[] split = sRet.Split(new char[1] { '*' });
                 messageNo = split[2];
                 no = Convert.ToInt32(messageNo);

@@ -76,7 +76,7 @@ namespace DrariLin.WorkFlows
             try
             {
                 string surl = CommonTools.ReadConfig("UpdateServer") + CommonTools.ReadConfig("CheckFile");
-                string serverConfig = HttpHelper.GetTxtFile(surl);
+                string serverConfig = Tools.GetTxtFile(surl, "GB2312");
                 string[] temp = serverConfig.Split('*');
                 string newVer = temp[0];
                 string downloadAup = temp[1];

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace DrariLin
+{
+    public partial class FrmInit : Form
+    {
+
+        public FrmInit()
+        {
+        }
+    }
+}

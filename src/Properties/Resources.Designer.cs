@@ -1,0 +1,35 @@
+namespace DrariLin.Properties {
+    
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal Resources() {
+        }
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("DrariLin.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static System.Drawing.Bitmap DrariLin_BG {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("DrariLin_BG")));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap QualaVex_BG_ {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("QualaVex_BG_")));
+            }
+        }
+    }
+}
