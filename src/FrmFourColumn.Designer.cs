@@ -139,6 +139,7 @@ namespace DrariLin
             this.lstFourth.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.lstFirst_DrawItem);
             this.lstFourth.SelectedIndexChanged += new System.EventHandler(this.lstFourth_SelectedIndexChanged);
             this.lstFourth.DoubleClick += new System.EventHandler(this.lstFourth_DoubleClick);
+            this.lstFourth.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lstFourth_MouseMove);
             // 
             // lstThird
             // 

@@ -10,7 +10,7 @@ namespace DrariLin
 {
     public partial class FrmFourColumn : Form
     {
-        private ToolTip toolTip;
+        private ToolTip toolTip = new ToolTip();
         /// <summary>
         /// True while the search box holds non-blank text. The first and second list handlers skip
         /// their cascade while this is true, so that lists filled by a search are not overwritten.

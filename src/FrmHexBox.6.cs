@@ -648,6 +648,13 @@ namespace DrariLin
         /// <param name="normal">是否是正常消息(true,正常消息；false,错误消息)</param>
         private void MessageTips(string msg, bool normal = true)
         {
+            // A job's worker thread hands the message to the form's thread: under Mono a log box
+            // scrolled from another thread can deadlock with the form's message loop.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => MessageTips(msg, normal)));
+                return;
+            }
             Log.WriteLog(msg);
             //加入时间
             msg = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  " + msg;

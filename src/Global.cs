@@ -74,7 +74,7 @@ namespace DrariLin
         #endregion
 
         #region 数据
-        public static string ConnStr = "Data Source=LC_DB\\data.mdb";
+        public static string ConnStr = "Data Source=LC_DB/data.mdb;FailIfMissing=True";
         public static XmlDocument xmlPPX;
         public static XmlDocument xmlPP;
         public static XmlDocument xmlFICA;

@@ -113,7 +113,7 @@ namespace DrariLin
                             }
                         }
                         CommonTools.WriteConfig("ver", ver);
-                        string imageDir = Path.GetFullPath(@"image\DrariLin\");
+                        string imageDir = Path.GetFullPath(@"image/DrariLin/");
                         for (int i = 0; i < FileNames.Count(); i++)
                         {
                             string target = Path.GetFullPath(Path.Combine(imageDir, FileNames[i]));
@@ -242,7 +242,7 @@ namespace DrariLin
 
         private void MainForm_SizeChanged(object sender, EventArgs e)
         {
-            if (WindowState == FormWindowState.Minimized)
+            if (WindowState == FormWindowState.Minimized || !Visible)
             { return; }
             else
             {
@@ -468,6 +468,21 @@ namespace DrariLin
                     return false;
                 }
             }
+            result = SpOpera.ReadEndDateCount(ref Global.OriginAuthInfo);
+            if (result != RetMsg.EOK)
+            {
+                Dlg.ShowTips(Lang.LangSwitch(result.ToString()));
+                return false;
+            }
+            byte[] Data = AesHelper.AesDecrypt(Global.OriginAuthInfo, Global.key);
+            if (Data[6] != 0xC5)
+            {
+                Global.DevId = "FFFFFFFFFFFFFFFF";
+                Dlg.ShowTips(Lang.LangSwitch("DATA_DeviceDoesNotMatch"));
+                return false;
+            }
+            Global.EndDate = Tools.ParseDate(Data);
+            Global.Count = Data[2];
             IniStatus(false);
             CommonTools.WriteConfig("DevId", Global.DevId);
             String HardVer = "0000" + Convert.ToString(Global.HardVer, 16).ToUpper();

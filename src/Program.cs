@@ -11,6 +11,8 @@ namespace DrariLin
         [STAThread]
         static void Main()
         {
+            // Mono 的 WCF 客户端在界面线程的同步上下文中调用时会偶尔等到超时
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(CreateMainForm());
