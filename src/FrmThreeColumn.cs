@@ -7,16 +7,22 @@ using System.Windows.Forms;
 namespace DrariLin
 {
     /// <summary>
-    /// IC 选择：类型 -> 厂商 -> 型号（IC 表）。选中项存入 Global.SecondList..FourthList，
-    /// 读写界面的保存名为 "IC_" + Second_Third_Fourth
+    /// IC 选择：类型 -> 厂商 -> 型号（IC 表）；FrmMcuList 以同样的界面选 MCU 表。选中项存入
+    /// Global.SecondList..FourthList，读写界面的保存名为 "IC_"/"MCU_" + Second_Third_Fourth
     /// </summary>
     public partial class FrmThreeColumn : Form
     {
         bool flag = false;  //是否搜索模式
         string isEnabale = "是否启用 = " + "'" + "是" + "'";
-        string type = "类型";           //中文或英文
-        string factory = "厂商";        //中文或英文
-        string model = "型号";          //中文或英文
+        /// <summary>
+        /// 表名（也是标签键的后缀）与三个列表的中文、英文列名
+        /// </summary>
+        protected string table = "IC";
+        protected string[] columnsCN = { "类型", "厂商", "型号" };
+        protected string[] columnsEN = { "type", "factory", "model" };
+        string type;                    //第一列
+        string factory;                 //第二列
+        string model;                   //第三列
         string notes = "注意事项";      //中文或英文
 
         public FrmThreeColumn()
@@ -40,20 +46,22 @@ namespace DrariLin
                     isEnabale = "(是否启用 = " + "'" + "是" + "'" + " or 是否启用 = '测试版')";
 
                 this.Text = Lang.LangSwitch("FrmColumn_text");
-                lblFirst.Text = Lang.LangSwitch("lblFirst_IC");
-                lblSecond.Text = Lang.LangSwitch("lblSecond_IC");
-                lblThird.Text = Lang.LangSwitch("lblThird_IC");
-                lblSelect.Text = Lang.LangSwitch("lblSelect_IC");
+                lblFirst.Text = Lang.LangSwitch("lblFirst_" + table);
+                lblSecond.Text = Lang.LangSwitch("lblSecond_" + table);
+                lblThird.Text = Lang.LangSwitch("lblThird_" + table);
+                lblSelect.Text = Lang.LangSwitch("lblSelect_" + table);
                 btnOK.Text = Lang.LangSwitch("btnOk");
                 btnCancel.Text = Lang.LangSwitch("btnCancel");
 
+                string[] columns = columnsCN;
                 if (Lang.CH_EN == "EN")
                 {
-                    type = "type";
-                    factory = "factory";
-                    model = "model";
+                    columns = columnsEN;
                     notes = "notes";
                 }
+                type = columns[0];
+                factory = columns[1];
+                model = columns[2];
 
                 // 上次的选择依次恢复，每个列表由上一个列表的选中事件填充
                 LoadFirst();
@@ -69,7 +77,7 @@ namespace DrariLin
 
         private void LoadFirst()
         {
-            string sel = String.Format("SELECT {0} FROM IC WHERE " + isEnabale + " GROUP BY {0}", type);
+            string sel = String.Format("SELECT {0} FROM " + table + " WHERE " + isEnabale + " GROUP BY {0}", type);
             lstFirst.DataSource = DataOperation.GetListData(sel);
         }
 
@@ -108,7 +116,7 @@ namespace DrariLin
             Global.ThirdList = lstSecond.Text;
             Global.FourthList = lstThird.Text;
 
-            string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM IC WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}'", notes, type, SqlText(Global.SecondList),
+            string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM " + table + " WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}'", notes, type, SqlText(Global.SecondList),
                                                                                 factory, SqlText(Global.ThirdList), model, SqlText(Global.FourthList));
             DataOperation.GetItemInfo(sel, out Global.Adapter, out Global.Diagram, out Global.ItemID, out Global.Notice, out ver, out endVer);
 
@@ -137,12 +145,12 @@ namespace DrariLin
             this.Close();
         }
 
-        //类型选择事件
+        //第一列选择事件
         private void lstFirst_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (flag == false)
             {
-                string sel = String.Format("SELECT {0} FROM IC WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {0}", factory, type, SqlText(lstFirst.Text));
+                string sel = String.Format("SELECT {0} FROM " + table + " WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {0}", factory, type, SqlText(lstFirst.Text));
                 lstSecond.DataSource = DataOperation.GetListData(sel);
             }
         }
@@ -151,13 +159,13 @@ namespace DrariLin
         {
             if (flag == false)
             {
-                string sel = String.Format("SELECT {0},版本 FROM IC WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' GROUP BY {0},版本", model, type, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text));
+                string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' GROUP BY {0},版本", model, type, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text));
                 lstThird.DataSource = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
             }
         }
 
         /// <summary>
-        /// 搜索模式下，类型与厂商两列只显示所选型号（去掉★）的那一项
+        /// 搜索模式下，前两列只显示所选型号（去掉★）的那一项
         /// </summary>
         private void lstThird_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -168,7 +176,7 @@ namespace DrariLin
                 string code = "";
                 string style = "";
 
-                string sel = String.Format("SELECT 版本,{0},{1},{2},{2} FROM IC WHERE " + isEnabale + " and {2} = '{3}'", type, factory, model, SqlText(lstThird.Text.Replace("★", "")));
+                string sel = String.Format("SELECT 版本,{0},{1},{2},{2} FROM " + table + " WHERE " + isEnabale + " and {2} = '{3}'", type, factory, model, SqlText(lstThird.Text.Replace("★", "")));
                 DataOperation.GetSearchItemInfoFour(sel, Convert.ToDateTime(Global.EndDate), Global.OpenAll, flag, out ser, out fact, out code, out style);
                 lstFirst.Items.Clear();
                 lstSecond.Items.Clear();
@@ -203,7 +211,7 @@ namespace DrariLin
         /// </summary>
         private void MySearch()
         {
-            string sel = String.Format("SELECT {0},版本 FROM IC WHERE " + isEnabale + " and {0} like '%{1}%' GROUP BY {0},版本", model, SqlText(tbSelect.Text.Trim()));
+            string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + isEnabale + " and {0} like '%{1}%' GROUP BY {0},版本", model, SqlText(tbSelect.Text.Trim()));
             List<string> ls = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
 
             lstFirst.DataSource = null;

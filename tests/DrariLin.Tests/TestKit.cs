@@ -117,7 +117,9 @@ namespace DrariLin.Tests
         public static object Call(object target, string name, params object[] args)
         {
             Type type = target as Type ?? target.GetType();
-            MethodInfo method = type.GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length);
+            MethodInfo method = null;
+            for (; method == null; type = type.BaseType)
+                method = type.GetMethods(All).FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length);
             try
             {
                 return method.Invoke(target is Type ? null : target, args);
@@ -130,16 +132,27 @@ namespace DrariLin.Tests
 
         public static T Get<T>(object target, string name)
         {
-            Type type = target.GetType();
-            FieldInfo field = type.GetField(name, All);
+            FieldInfo field = Field(target, name);
             if (field != null)
                 return (T)field.GetValue(target);
-            return (T)type.GetProperty(name, All).GetValue(target);
+            return (T)target.GetType().GetProperty(name, All).GetValue(target);
         }
 
         public static void Set(object target, string name, object value)
         {
-            target.GetType().GetField(name, All).SetValue(target, value);
+            Field(target, name).SetValue(target, value);
+        }
+
+        /// <summary>The field of the object's class or of the nearest base class that has it.</summary>
+        private static FieldInfo Field(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, All);
+                if (field != null)
+                    return field;
+            }
+            return null;
         }
     }
 
