@@ -89,7 +89,7 @@ namespace DrariLin.Tests
         }
 
         [Fact]
-        public void CheckUpdateOfANewerVersionShowsTheUpdateTextAndCancelGoesOn()
+        public void CheckUpdateOfANewerVersionShowsTheUpdateTextCancelGoesOnOkStartsTheUpdater()
         {
             string dir = Path.Combine(Path.GetTempPath(), "drarilin-update-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -121,6 +121,15 @@ namespace DrariLin.Tests
                         Flows.CheckUpdate(0x0120);
                     }
                     Assert.Equal(Lang.LangSwitch("SoftUpdateVer_Tip") + "27.01.05\r\n" + Lang.LangSwitch("AskUpdate_Tip"), shown);
+
+                    // OK starts UpdateSoft.exe and ends the program: run in a child process.
+                    string record = Path.Combine(Layout.Dir, "UpdateSoft.args.txt");
+                    File.Delete(record);
+                    int exitCode;
+                    StartTests.RunChild(out exitCode, "3", "update");
+                    Assert.NotEqual(0, exitCode);
+                    Assert.True(SpinWait.SpinUntil(() => File.Exists(record), 10000), "UpdateSoft was not started");
+                    Assert.Equal(CommonTools.ReadConfig("Lang").ToLower() + " " + CommonTools.ReadConfig("Version") + " 0000", File.ReadAllText(record).Trim());
                 }
                 finally
                 {

@@ -331,7 +331,7 @@ namespace DrariLin.Tests
         /// Runs ChildMain in a child process in the program's folder, through StartChild.exe (built
         /// here with mcs, with the program's config), and returns what it printed.
         /// </summary>
-        private static string RunChild(out int exitCode, params string[] args)
+        internal static string RunChild(out int exitCode, params string[] args)
         {
             string exe = Path.Combine(Layout.Dir, "StartChild.exe");
             if (!File.Exists(exe))
@@ -365,7 +365,7 @@ namespace DrariLin.Tests
 
         /// <summary>
         /// The child process: args DevVer, then "grant" (the test's own licence), "no" (answer the
-        /// welcome No), "close" (close the main window once shown) or a button of FrmOther (opened
+        /// welcome No), "update" (Flows.CheckUpdate alone, its update text answered OK), "close" (close the main window once shown) or a button of FrmOther (opened
         /// once the main window is shown). It runs Program.Main, answers the dialogs and prints
         /// each one; the close confirmation gets No, then Yes.
         /// </summary>
@@ -383,10 +383,17 @@ namespace DrariLin.Tests
                     return Click(f, "btnNo");
                 if (f is FrmOther)
                     return Click(f, button);
+                if (f is FrmUpdateText)
+                    return Click(f, "btnOK");
                 if (Dialogs.TextOf(f) == Lang.LangSwitch("IfClose_TIP"))
                     return ++asked == 1 ? DialogResult.No : DialogResult.Yes;
                 return Answer(f);
             });
+            if (args.Contains("update"))
+            {
+                WorkFlows.Flows.CheckUpdate(0);
+                return;
+            }
             Timer closer = new Timer { Interval = 500 };
             closer.Tick += delegate
             {
