@@ -44,6 +44,7 @@ namespace DrariLin.Tests
         public void Dispose()
         {
             Lang.CH_EN = CommonTools.ReadConfig("Lang");
+            Global.DevVer = Convert.ToInt32(CommonTools.ReadConfig("DevVer"));
             Global.LinkDevice = false;
             Global.IsActive = false;
             Global.FrmHex = null;
@@ -157,6 +158,24 @@ namespace DrariLin.Tests
             Assert.Equal(pick, new[] { Global.SecondList, Global.ThirdList, Global.FourthList });
             Assert.Equal("2002", Global.ItemID);
             Assert.Equal(pick, shown);
+        }
+
+        [Fact]
+        public void UnderDevVer2TheDialogOpensTheHexViewModallyAndStaysOpen()
+        {
+            Global.DevVer = 2;
+            DialogResult result = DialogResult.Abort;
+            Dialogs dialogs = Click("btnMcu_Click", f =>
+            {
+                Private.Get<TextBox>(f, "tbSelect").Text = "DFLASH";
+                Ok(f);
+                result = f.DialogResult;
+            });
+
+            Assert.Contains("FrmHexBox", dialogs.Seen);
+            Assert.Equal(DialogResult.None, result);
+            Assert.Equal("2002", Global.ItemID);
+            Assert.Null(Global.FrmHex);
         }
 
         [Fact]
