@@ -4,6 +4,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
 using System.Windows.Forms;
@@ -138,6 +139,20 @@ namespace DrariLin.Tests
             // The upgrade file was read and its version parsed: the flow went on to the update check.
             Assert.Contains("检查更新", written);
             Assert.DoesNotContain("设备校验时报错", written);
+        }
+
+        [Theory]
+        [InlineData("0100-01FF", "0200", "DeviceUpdate")]   // the upgrade file (0120) fits the range: the device updater
+        [InlineData("0200-02FF", "0100", "UpdateSoft")]     // it does not: the tip, then the software updater
+        public void FlowsDeviceCheck_StartsAnUpdaterAndEndsWhenTheHardwareVersionIsOutOfRange(string range, string hardVer, string updater)
+        {
+            string record = Path.Combine(Layout.Dir, updater + ".args.txt");
+            File.Delete(record);
+            int exitCode;
+            string output = StartTests.RunChild(out exitCode, "3", "devicecheck", range, hardVer);
+            Assert.NotEqual(0, exitCode);
+            Assert.True(SpinWait.SpinUntil(() => File.Exists(record), 10000), updater + " was not started");
+            Assert.Equal(updater == "UpdateSoft", output.Contains(Lang.LangSwitch("HardwareUpgrade_TIP")));
         }
 
         [Fact]

@@ -365,9 +365,10 @@ namespace DrariLin.Tests
 
         /// <summary>
         /// The child process: args DevVer, then "grant" (the test's own licence), "no" (answer the
-        /// welcome No), "update" (Flows.CheckUpdate alone, its update text answered OK), "close" (close the main window once shown) or a button of FrmOther (opened
+        /// welcome No), "close" (close the main window once shown) or a button of FrmOther (opened
         /// once the main window is shown). It runs Program.Main, answers the dialogs and prints
-        /// each one; the close confirmation gets No, then Yes.
+        /// each one; the close confirmation gets No, then Yes. "update" runs Flows.CheckUpdate alone
+        /// (its update text answered OK), "devicecheck" range hardware-version Flows.DeviceCheck.
         /// </summary>
         public static void ChildMain(string[] args)
         {
@@ -392,6 +393,14 @@ namespace DrariLin.Tests
             if (args.Contains("update"))
             {
                 WorkFlows.Flows.CheckUpdate(0);
+                return;
+            }
+            if (args.Contains("devicecheck"))
+            {
+                Global.LinkDevice = true;
+                Global.MinHardVer = args[2];
+                Global.HardVer = Convert.ToInt32(args[3], 16);
+                WorkFlows.Flows.DeviceCheck();
                 return;
             }
             Timer closer = new Timer { Interval = 500 };
