@@ -43,7 +43,7 @@ namespace DrariLin
         /// becomes A''B. A null value stays null. Every list text and search term goes through this
         /// before it is formatted into a query.
         /// </summary>
-        private static string SqlText(string value)
+        internal static string SqlText(string value)
         {
             return value == null ? null : value.Replace("'", "''");
         }

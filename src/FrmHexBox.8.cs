@@ -299,34 +299,61 @@ namespace DrariLin
 
         /// <summary>
         /// The algorithm request behind ReqAlgServer. inData is the frame built by GetSendByte;
-        /// in_param carries the device id, the item id, the algorithm number and bufLen, the reply
-        /// length the caller expects. The reply's error flag (out_param[0]) goes to len: 1 means
-        /// outData holds an error code for ErrCode, 0 that it holds the reply data. A request the
-        /// server does not handle (result other than "1") or cannot reach is shown here and returns
-        /// false. With loop set, a failed connection is tried up to three times.
+        /// bufLen is the reply length the caller expects. The reply's error flag goes to len: 1
+        /// means outData holds an error code for ErrCode, 0 that it holds the reply data.
         /// </summary>
         private bool AlgWebService(bool loop, byte[] inData, int bufLen, out byte[] outData, out int len)
         {
-            outData = null;
-            len = 0;
-            object[] inParam = new object[] { Global.DevId, Global.ItemID, (int)mAlgNum, bufLen };
+            return AlgRequest(1, mAlgNum, loop, inData, bufLen, out outData, out object[] outParam, out len);
+        }
+
+        /// <summary>
+        /// The algorithm request that sends the first len bytes of data as they are. The reply's
+        /// error flag (out_param[0]) goes to retError and the whole out_param to objArr. An error
+        /// reply is shown through ErrCode and returns false; on true newData holds the reply data.
+        /// </summary>
+        private bool AlgWebService1(int type, uint algNum, byte[] data, int len, out byte[] newData, out int retError, out object[] objArr)
+        {
+            byte[] inData = new byte[len];
+            Buffer.BlockCopy(data, 0, inData, 0, len);
+            if (!AlgRequest(type, algNum, false, inData, len, out newData, out objArr, out retError))
+                return false;
+            if (retError == 1)
+            {
+                ErrCode(newData);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Global.Client.ReqAlgServer with the device id, the item id, algNum and bufLen as
+        /// in_param; the reply's error flag (out_param[0]) goes to error. A request the server
+        /// does not handle (result other than "1") or cannot reach is shown here and returns false.
+        /// With loop set, a failed connection is tried up to three times.
+        /// </summary>
+        private bool AlgRequest(int type, uint algNum, bool loop, byte[] inData, int bufLen, out byte[] outData, out object[] outParam, out int error)
+        {
+            error = 0;
+            object[] inParam = new object[] { Global.DevId, Global.ItemID, (int)algNum, bufLen };
             for (int i = 0; ; i++)
             {
                 try
                 {
-                    object[] outParam = null;
-                    string result = Global.Client.ReqAlgServer(1, inParam, inData, out outParam, out outData);
+                    string result = Global.Client.ReqAlgServer(type, inParam, inData, out outParam, out outData);
                     if (result != "1")
                     {
                         MessageTips(result, false);
                         Dlg.ShowTips(this, result);
                         return false;
                     }
-                    len = Convert.ToInt32(outParam[0]);
+                    error = Convert.ToInt32(outParam[0]);
                     return true;
                 }
                 catch (Exception ex)
                 {
+                    outData = null;
+                    outParam = null;
                     Log.WriteLog("远程算法调用异常 " + ex.Message);
                     if (loop && i < 2)
                         continue;
@@ -334,47 +361,6 @@ namespace DrariLin
                     Dlg.ShowTips(this, Lang.LangSwitch("LinkServiceErr_Tip"));
                     return false;
                 }
-            }
-        }
-
-        /// <summary>
-        /// The algorithm request that sends the first len bytes of data as they are, with the device
-        /// id, the item id, algNum and len as in_param. The reply's error flag (out_param[0]) goes to
-        /// retError and the whole out_param to objArr. An error reply is shown through ErrCode and,
-        /// like a request the server does not handle or cannot reach, returns false; on true newData
-        /// holds the reply data.
-        /// </summary>
-        private bool AlgWebService1(int type, uint algNum, byte[] data, int len, out byte[] newData, out int retError, out object[] objArr)
-        {
-            newData = null;
-            retError = 0;
-            objArr = null;
-            try
-            {
-                byte[] inData = new byte[len];
-                Buffer.BlockCopy(data, 0, inData, 0, len);
-                object[] inParam = new object[] { Global.DevId, Global.ItemID, (int)algNum, len };
-                string result = Global.Client.ReqAlgServer(type, inParam, inData, out objArr, out newData);
-                if (result != "1")
-                {
-                    MessageTips(result, false);
-                    Dlg.ShowTips(this, result);
-                    return false;
-                }
-                retError = Convert.ToInt32(objArr[0]);
-                if (retError == 1)
-                {
-                    ErrCode(newData);
-                    return false;
-                }
-                return true;
-            }
-            catch (Exception ex)
-            {
-                Log.WriteLog("远程算法调用异常 " + ex.Message);
-                MessageTips(Lang.LangSwitch("LinkServiceErr_Tip"), false);
-                Dlg.ShowTips(this, Lang.LangSwitch("LinkServiceErr_Tip"));
-                return false;
             }
         }
 

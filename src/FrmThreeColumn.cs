@@ -30,14 +30,6 @@ namespace DrariLin
             InitializeComponent();
         }
 
-        /// <summary>
-        /// 单引号加倍，值留在 SQL 字符串内（同 FrmFourColumn.SqlText）
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private void FrmThreeColumn_Load(object sender, EventArgs e)
         {
             try
@@ -116,8 +108,8 @@ namespace DrariLin
             Global.ThirdList = lstSecond.Text;
             Global.FourthList = lstThird.Text;
 
-            string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM " + table + " WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}'", notes, type, SqlText(Global.SecondList),
-                                                                                factory, SqlText(Global.ThirdList), model, SqlText(Global.FourthList));
+            string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM " + table + " WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}'", notes, type, FrmFourColumn.SqlText(Global.SecondList),
+                                                                                factory, FrmFourColumn.SqlText(Global.ThirdList), model, FrmFourColumn.SqlText(Global.FourthList));
             DataOperation.GetItemInfo(sel, out Global.Adapter, out Global.Diagram, out Global.ItemID, out Global.Notice, out ver, out endVer);
 
             FrmDetail fr = new FrmDetail();
@@ -150,7 +142,7 @@ namespace DrariLin
         {
             if (flag == false)
             {
-                string sel = String.Format("SELECT {0} FROM " + table + " WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {0}", factory, type, SqlText(lstFirst.Text));
+                string sel = String.Format("SELECT {0} FROM " + table + " WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {0}", factory, type, FrmFourColumn.SqlText(lstFirst.Text));
                 lstSecond.DataSource = DataOperation.GetListData(sel);
             }
         }
@@ -159,7 +151,7 @@ namespace DrariLin
         {
             if (flag == false)
             {
-                string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' GROUP BY {0},版本", model, type, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text));
+                string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' GROUP BY {0},版本", model, type, FrmFourColumn.SqlText(lstFirst.Text), factory, FrmFourColumn.SqlText(lstSecond.Text));
                 lstThird.DataSource = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
             }
         }
@@ -176,7 +168,7 @@ namespace DrariLin
                 string code = "";
                 string style = "";
 
-                string sel = String.Format("SELECT 版本,{0},{1},{2},{2} FROM " + table + " WHERE " + isEnabale + " and {2} = '{3}'", type, factory, model, SqlText(lstThird.Text.Replace("★", "")));
+                string sel = String.Format("SELECT 版本,{0},{1},{2},{2} FROM " + table + " WHERE " + isEnabale + " and {2} = '{3}'", type, factory, model, FrmFourColumn.SqlText(lstThird.Text.Replace("★", "")));
                 DataOperation.GetSearchItemInfoFour(sel, Convert.ToDateTime(Global.EndDate), Global.OpenAll, flag, out ser, out fact, out code, out style);
                 lstFirst.Items.Clear();
                 lstSecond.Items.Clear();
@@ -211,7 +203,7 @@ namespace DrariLin
         /// </summary>
         private void MySearch()
         {
-            string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + isEnabale + " and {0} like '%{1}%' GROUP BY {0},版本", model, SqlText(tbSelect.Text.Trim()));
+            string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + isEnabale + " and {0} like '%{1}%' GROUP BY {0},版本", model, FrmFourColumn.SqlText(tbSelect.Text.Trim()));
             List<string> ls = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
 
             lstFirst.DataSource = null;

@@ -491,11 +491,7 @@ namespace CommTools
 
         public static RetMsg EraseChip(uint nChipType, uint len)
         {
-            RetMsg ret = CheckPower();
-            if (ret != RetMsg.OK)
-                return ret;
-            EraseAll(nChipType);
-            return RetMsg.OK;
+            return EraseChip(nChipType, 0U, 0U);
         }
 
         /// <summary>
