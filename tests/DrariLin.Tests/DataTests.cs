@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CommTools;
 using Xunit;
@@ -34,35 +33,18 @@ namespace DrariLin.Tests
             Lang.CH_EN = "CN";
         }
 
-        /// <summary>The database as the start leaves it: mfcdb.dll decrypted with DBkey2 (DevVer 3) to LC_DB\data.mdb, then opened.</summary>
-        private static void OpenShippedDatabase()
-        {
-            File.WriteAllBytes(DbFile, AesHelper.AesDecrypt(File.ReadAllBytes(CipherDb), Global.DBkey2));
-            Assert.True(Database.OpenDataBase(Global.ConnStr));
-        }
-
-        /// <summary>MainForm1 without its constructor, which runs the whole start and ends the process on failure.</summary>
         private static MainForm1 MainWindow()
         {
-            MainForm1 form = (MainForm1)FormatterServices.GetUninitializedObject(typeof(MainForm1));
-            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
-            Private.Set(form, "ControlsInfo", new Dictionary<string, string>());
-            Private.Call(form, "InitializeComponent");
+            MainForm1 form = Layout.MainWindow();
             Private.Get<Label>(form, "lblTips").Text = "";
             return form;
-        }
-
-        /// <summary>Message boxes get OK, any other dialog (an update offer, the register form) Cancel.</summary>
-        private static Dialogs Answer()
-        {
-            return new Dialogs(f => Dialogs.IsMessageBox(f) ? DialogResult.OK : DialogResult.Cancel);
         }
 
         private static string SoftInitTips(DateTime licenceEnd, out bool started)
         {
             Licence.Grant(licenceEnd);
             MainForm1 form = MainWindow();
-            using (Answer())
+            using (Dialogs.OkElseCancel())
                 started = form.SoftInit();
             return Private.Get<Label>(form, "lblTips").Text;
         }
@@ -88,7 +70,7 @@ namespace DrariLin.Tests
                 File.WriteAllBytes(CipherDb, AesHelper.AesEncrypt(AesHelper.AesDecrypt(shipped, Global.DBkey2), Global.key));
                 Licence.Grant(DateTime.Now.AddYears(1));
                 MainForm1 form = MainWindow();
-                using (Dialogs dialogs = Answer())
+                using (Dialogs dialogs = Dialogs.OkElseCancel())
                 {
                     Assert.False(form.SoftInit());
                     Assert.True(dialogs.SawText("OpenDatabaseErr_Tip"));
@@ -120,7 +102,7 @@ namespace DrariLin.Tests
         [Fact]
         public void ItemsNewerThanTheEndDateAreStarredAndCountedUnlessOpenAll()
         {
-            OpenShippedDatabase();
+            Layout.OpenDatabase();
             const string sql = "SELECT 型号,版本 FROM IC WHERE 是否启用 = '是' GROUP BY 型号,版本";
 
             List<string> list = DataOperation.GetListDataWithStar(EndDate, false, sql);
@@ -138,10 +120,10 @@ namespace DrariLin.Tests
         [Fact]
         public void SearchFillsTheListsWithTheMatchAndItsStarredStyle()
         {
-            OpenShippedDatabase();
+            Layout.OpenDatabase();
             Global.FlowStyle = FlowStyle.FICA;
             using (FrmFourColumn frm = new FrmFourColumn())
-            using (Answer())
+            using (Dialogs.OkElseCancel())
             {
                 Private.Call(frm, "FrmFourColumn_Load", frm, EventArgs.Empty);
                 Private.Get<TextBox>(frm, "tbSelect").Text = "高尔";
@@ -163,7 +145,7 @@ namespace DrariLin.Tests
         [Fact]
         public void EveryItemIsFoundInItsProfileAndAnUnknownItemShowsUnfindModule()
         {
-            OpenShippedDatabase();
+            Layout.OpenDatabase();
             Global.xmlPPX = Global.xmlPP = Global.xmlFICA = Global.xmlDD = Global.xmlTD = null;
             var profiles = new[] { ("IC", "PPXLoad"), ("MCU", "PPLoad"), ("ODO", "FICALoad"), ("SRS", "DDLoad"), ("ECU", "TDLoad") };
             foreach (var (table, loader) in profiles)
@@ -187,7 +169,7 @@ namespace DrariLin.Tests
 
             Global.ItemID = "9999";
             using (FrmHexBox hex = new FrmHexBox())
-            using (Dialogs dialogs = Answer())
+            using (Dialogs dialogs = Dialogs.OkElseCancel())
             {
                 Assert.False((bool)Private.Call(hex, "TDLoad"));
                 Assert.True(dialogs.SawText("UnfindModule"));
@@ -207,7 +189,7 @@ namespace DrariLin.Tests
         [Fact]
         public void FaultCodeRecordBecomesTextFromObdDtc()
         {
-            OpenShippedDatabase();
+            Layout.OpenDatabase();
 
             Assert.Equal("B1231:00-01 驾驶员侧气囊电阻过高[Driver airbag resistance too high]", Tools.GetFaultCodesInfo(new byte[] { 0x92, 0x31, 0x00, 0x01 }, out string sae));
             Assert.Equal("B1231", sae);
@@ -217,7 +199,7 @@ namespace DrariLin.Tests
         [Fact]
         public void ClosedDatabaseHoldsNoFileAndCanBeDeleted()
         {
-            OpenShippedDatabase();
+            Layout.OpenDatabase();
             Assert.Contains(OpenFiles(), f => f.EndsWith("data.mdb"));
 
             Database.CloseDataBase();

@@ -1,12 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Threading;
-using System.ServiceModel;
-using System.ServiceModel.Configuration;
 using System.Windows.Forms;
 using CommTools;
 using DrariLin.Service;
@@ -38,33 +33,12 @@ namespace DrariLin.Tests
             Global.OriginAuthInfo = new byte[16];
         }
 
-        /// <summary>Message boxes get OK, any other dialog (an update offer, the register form) Cancel.</summary>
-        private static Dialogs Answer()
-        {
-            return new Dialogs(f => Dialogs.IsMessageBox(f) ? DialogResult.OK : DialogResult.Cancel);
-        }
-
-        /// <summary>MainForm1 without its constructor, which runs the whole start and ends the process on failure.</summary>
+        /// <summary>MainForm1 with the client it makes before the start (the program's endpoint).</summary>
         private static MainForm1 MainWindow()
         {
-            MainForm1 form = (MainForm1)FormatterServices.GetUninitializedObject(typeof(MainForm1));
-            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
-            Private.Set(form, "ControlsInfo", new Dictionary<string, string>());
-            Private.Call(form, "InitializeComponent");
-            Global.Client = ProgramClient();
+            MainForm1 form = Layout.MainWindow();
+            Global.Client = new DrariLinServiceSoapClient("DrariLinServiceSoap");
             return form;
-        }
-
-        /// <summary>
-        /// The client of the program's endpoint "DrariLinServiceSoap" (DrariLin.exe.config); the
-        /// test host's own config has no system.serviceModel section to name it from.
-        /// </summary>
-        private static DrariLinServiceSoapClient ProgramClient()
-        {
-            Configuration config = ConfigurationManager.OpenExeConfiguration(Path.Combine(Layout.Dir, "DrariLin.exe"));
-            ChannelEndpointElement endpoint = ServiceModelSectionGroup.GetSectionGroup(config).Client.Endpoints
-                .Cast<ChannelEndpointElement>().First(e => e.Name == "DrariLinServiceSoap");
-            return new DrariLinServiceSoapClient(new BasicHttpBinding(), new EndpointAddress(endpoint.Address));
         }
 
         /// <summary>The hex view with the adapter number and VDD its load sets for the chip.</summary>
@@ -92,7 +66,7 @@ namespace DrariLin.Tests
         public void DeviceArrival_WithoutLicence_LinksDeviceAndStopsAtDeviceDoesNotMatch()
         {
             MainForm1 form = MainWindow();
-            using (Dialogs dialogs = Answer())
+            using (Dialogs dialogs = Dialogs.OkElseCancel())
             {
                 Assert.False(form.DeviceArrival());
                 Assert.True(dialogs.SawText("DATA_DeviceDoesNotMatch"));
@@ -110,7 +84,7 @@ namespace DrariLin.Tests
         {
             Licence.Grant(new DateTime(2027, 3, 15), 7);
             MainForm1 form = MainWindow();
-            using (Dialogs dialogs = Answer())
+            using (Dialogs dialogs = Dialogs.OkElseCancel())
             {
                 form.DeviceArrival();
                 Assert.False(dialogs.SawText("DATA_DeviceDoesNotMatch"));
@@ -130,7 +104,7 @@ namespace DrariLin.Tests
             Global.LinkDevice = true;
             string log = Path.Combine(Layout.Dir, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
             int start = File.Exists(log) ? File.ReadAllText(log).Length : 0;
-            using (Dialogs dialogs = Answer())
+            using (Dialogs dialogs = Dialogs.OkElseCancel())
             {
                 Assert.True(Flows.DeviceCheck());
                 Assert.False(dialogs.SawText("HardwareUpgrade_TIP"));
@@ -164,7 +138,7 @@ namespace DrariLin.Tests
             Operation.EraseChip(VoltageChip, 0x100);
             Operation.PowerOffDevice();
             FrmHexBox hex = HexView(VoltageChip);
-            using (Answer())
+            using (Dialogs.OkElseCancel())
                 Assert.Equal(RetMsg.OK, hex.BasicOperation(hex, VoltageChip, true, 0, 0));
             string tips = Tips(hex);
             Assert.Contains(Lang.LangSwitch("AdapterInfo_TIP").Replace("XXXXXX", "414450000000" + "5678").Replace("XXXX", "0006"), tips);

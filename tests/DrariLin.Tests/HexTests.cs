@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.ServiceModel;
-using System.ServiceModel.Configuration;
 using System.Threading;
 using System.Windows.Forms;
 using CommTools;
@@ -43,10 +40,7 @@ namespace DrariLin.Tests
             Global.ThirdList = "T";
             Global.FourthList = "F";
             Global.RepairPlace = "ODO";
-            // The program's endpoint (DrariLin.exe.config); the test host's config has none.
-            ChannelEndpointElement endpoint = ServiceModelSectionGroup.GetSectionGroup(ConfigurationManager.OpenExeConfiguration(Path.Combine(Layout.Dir, "DrariLin.exe")))
-                .Client.Endpoints.Cast<ChannelEndpointElement>().First(e => e.Name == "DrariLinServiceSoap");
-            Global.Client = new DrariLinServiceSoapClient(new BasicHttpBinding(), new EndpointAddress(endpoint.Address));
+            Global.Client = new DrariLinServiceSoapClient("DrariLinServiceSoap");
             Application.ThreadException += PaintFailed;
         }
 
@@ -184,14 +178,6 @@ namespace DrariLin.Tests
             byte[] data = null;
             Device(() => SpOpera.ReadFaultCodes(0, out data, 0));
             return data;
-        }
-
-        /// <summary>The database as the program opens it at start (fault code texts).</summary>
-        private static void OpenDatabase()
-        {
-            byte[] db = AesHelper.AesDecrypt(File.ReadAllBytes(Path.Combine(Layout.Dir, "mfcdb.dll")), Global.DBkey2);
-            File.WriteAllBytes(Path.Combine(Layout.Dir, "LC_DB", "data.mdb"), db);
-            Assert.True(Database.OpenDataBase(Global.ConnStr));
         }
 
         [Fact]
@@ -381,7 +367,7 @@ namespace DrariLin.Tests
         [Fact]
         public void FaultCodesAreReadAndCleared()
         {
-            OpenDatabase();
+            Layout.OpenDatabase();
             SpOpera.StoreFaultCodes(Codes);
             Open(FlowStyle.DD, "5009", f => Reply(f, "IfClickRepair_TIP", DialogResult.No));
             Private.Get<RichTextBox>(hex, "rtbMessage").Clear();
@@ -402,7 +388,7 @@ namespace DrariLin.Tests
         [InlineData("5009", "AllOperationsCompleted_TIP", null)]              // type 5: read and clear the codes
         public void CollisionRecordsAndFaultCodeProjectsStartOnOpening(string item, string done, string cutAt)
         {
-            OpenDatabase();
+            Layout.OpenDatabase();
             SpOpera.StoreFaultCodes(Codes);
             Open(FlowStyle.DD, item, null, cutAt);
             Assert.Contains(Lang.LangSwitch(done), Messages());

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.ExceptionServices;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CommTools;
 using DrariLin.WorkFlows;
@@ -21,10 +20,7 @@ namespace DrariLin.Tests
         {
             // The start (MainForm1.SoftInit, DeviceArrival): the database decrypted and opened, the
             // end date read from the device's licence token, then the server's activation.
-            Database.CloseDataBase();
-            byte[] cipher = File.ReadAllBytes(Path.Combine(Layout.Dir, "mfcdb.dll"));
-            File.WriteAllBytes(Path.Combine(Layout.Dir, "LC_DB", "data.mdb"), AesHelper.AesDecrypt(cipher, Global.DBkey2));
-            Assert.True(Database.OpenDataBase(Global.ConnStr));
+            Layout.OpenDatabase();
             SpOpera.Reset();
             Licence.Grant(new DateTime(2026, 12, 31));
             Operation.DeviceOpen();
@@ -59,10 +55,7 @@ namespace DrariLin.Tests
         /// </summary>
         private static Dialogs Click(string button, Action<Form> pick, Func<FrmDetail, DialogResult> detail = null)
         {
-            MainForm1 main = (MainForm1)FormatterServices.GetUninitializedObject(typeof(MainForm1));
-            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
-            Private.Set(main, "ControlsInfo", new Dictionary<string, string>());
-            Private.Call(main, "InitializeComponent");
+            MainForm1 main = Layout.MainWindow();
             Global.FrmHex = null;
             Exception failed = null;
             using (Dialogs dialogs = new Dialogs(f =>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CommTools;
 using DrariLin;
@@ -67,6 +68,12 @@ namespace DrariLin.Tests
         public static Dialogs Always(DialogResult result)
         {
             return new Dialogs(f => IsMessageBox(f) ? result : (DialogResult?)null);
+        }
+
+        /// <summary>Message boxes get OK, any other dialog (an update offer, the register form) Cancel.</summary>
+        public static Dialogs OkElseCancel()
+        {
+            return new Dialogs(f => IsMessageBox(f) ? DialogResult.OK : DialogResult.Cancel);
         }
 
         public static bool IsMessageBox(Form form)
@@ -167,6 +174,25 @@ namespace DrariLin.Tests
         public static string Dir
         {
             get { return AppDomain.CurrentDomain.BaseDirectory; }
+        }
+
+        /// <summary>The database as the start leaves it: mfcdb.dll decrypted with DBkey2 to LC_DB\data.mdb, then opened.</summary>
+        public static void OpenDatabase()
+        {
+            Database.CloseDataBase();
+            byte[] cipher = File.ReadAllBytes(Path.Combine(Dir, "mfcdb.dll"));
+            File.WriteAllBytes(Path.Combine(Dir, "LC_DB", "data.mdb"), AesHelper.AesDecrypt(cipher, Global.DBkey2));
+            Assert.True(Database.OpenDataBase(Global.ConnStr));
+        }
+
+        /// <summary>MainForm1 without its constructor, which runs the whole start and ends the process on failure.</summary>
+        public static MainForm1 MainWindow()
+        {
+            MainForm1 form = (MainForm1)FormatterServices.GetUninitializedObject(typeof(MainForm1));
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            Private.Set(form, "ControlsInfo", new Dictionary<string, string>());
+            Private.Call(form, "InitializeComponent");
+            return form;
         }
     }
 }
