@@ -640,10 +640,8 @@ namespace DrariLin
 
 		public RetMsg HexReadDataAddrSub(out byte[] byData, uint nChipType, byte nCarS, byte nCarT, uint nStartAddr, uint nSize)
 		{
-			this.pgBar.Maximum = (int)nSize;
-			this.pgBar.Value = 0;
+			this.ShowProgress(0U, nSize);
 			this.pgBar.Step = 10;
-			this.lblPercent.Text = "0%";
 			RetMsg retMsg = RetMsg.INVILED_PARAM;
 			uint blockSize = 1024U;
 			uint offset = 0U;
@@ -684,8 +682,7 @@ namespace DrariLin
 						// address move together.
 						nStartAddr += (uint)buffer.Length;
 						offset += (uint)buffer.Length;
-						this.pgBar.Value += buffer.Length;
-						this.lblPercent.Text = (offset * 100U / nSize).ToString() + "%";
+						this.ShowProgress(offset, nSize);
 						j++;
 					}
 				}
@@ -708,8 +705,7 @@ namespace DrariLin
 						CommonTools.SetAddress(ref byData, regions[i].m_nSize, offset, (uint)regions[i].m_bByte);
 					}
 					offset += regions[i].m_nSize;
-					this.pgBar.Value += (int)regions[i].m_nSize;
-					this.lblPercent.Text = (offset * 100U / nSize).ToString() + "%";
+					this.ShowProgress(offset, nSize);
 				}
 				i++;
 			}
@@ -724,10 +720,8 @@ namespace DrariLin
 		/// </summary>
 		public RetMsg HexWriteDataAddrSub(byte[] byData, uint nChipType, byte nCarS, byte nCarT, uint nStartAddr, uint nSize)
 		{
-			this.pgBar.Maximum = (int)nSize;
-			this.pgBar.Value = 0;
+			this.ShowProgress(0U, nSize);
 			this.pgBar.Step = 10;
-			this.lblPercent.Text = "0%";
 			RetMsg retMsg = RetMsg.INVILED_PARAM;
 			uint blockSize = 1024U;
 			uint offset = 0U;
@@ -760,16 +754,14 @@ namespace DrariLin
 						Log.WriteLog("写入数据成功");
 						nStartAddr += blockSize;
 						offset += blockSize;
-						this.pgBar.Value += (int)blockSize;
-						this.lblPercent.Text = (offset * 100U / nSize).ToString() + "%";
+						this.ShowProgress(offset, nSize);
 					}
 				}
 				else
 				{
 					// Skipped regions still count toward progress, so the bar ends at nSize.
 					offset += regions[i].m_nSize;
-					this.pgBar.Value += (int)regions[i].m_nSize;
-					this.lblPercent.Text = (offset * 100U / nSize).ToString() + "%";
+					this.ShowProgress(offset, nSize);
 				}
 			}
 			return retMsg;

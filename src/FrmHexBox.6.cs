@@ -685,6 +685,12 @@ namespace DrariLin
         /// <param name="data"></param>
         private void HexShow(byte[] data)
         {
+            // From a job's worker thread the view is filled on the form's thread (see MessageTips).
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => HexShow(data)));
+                return;
+            }
             try
             {
                 if (data == null)

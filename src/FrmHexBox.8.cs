@@ -200,6 +200,22 @@ namespace DrariLin
             return retMsg;
         }
 
+        /// <summary>
+        /// Shows done of total bytes in the progress bar and its percent label, on the form's
+        /// thread when a job's worker thread reads or writes (see MessageTips).
+        /// </summary>
+        private void ShowProgress(uint done, uint total)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => ShowProgress(done, total)));
+                return;
+            }
+            pgBar.Maximum = (int)total;
+            pgBar.Value = (int)done;
+            lblPercent.Text = (done == 0U ? 0U : done * 100U / total).ToString() + "%";
+        }
+
         #endregion
 
         #region 仪表调教
