@@ -311,9 +311,10 @@ namespace DrariLin
 
             FrmDetail fr = new FrmDetail();
             fr.ShowInTaskbar = false;
-            fr.ShowDialog();
+            DialogResult detail = fr.ShowDialog();
+            fr.Dispose();
 
-            if (fr.DialogResult == DialogResult.OK) {
+            if (detail == DialogResult.OK) {
                 // When DevVer is 2, the hex editor opens and this form stays open, because
                 // DialogResult is not set. In every other case, setting DialogResult to OK closes
                 // this modal form.
@@ -793,13 +794,17 @@ namespace DrariLin
         /// </summary>
         private void lstFirst_DrawItem(object sender, DrawItemEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(e.BackColor), e.Bounds);
+            using (SolidBrush back = new SolidBrush(e.BackColor))
+                e.Graphics.FillRectangle(back, e.Bounds);
             if (e.Index >= 0)
             {
-                StringFormat sf = new StringFormat();
-                sf.LineAlignment = StringAlignment.Center;
-                e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(),
-            e.Font, new SolidBrush(e.ForeColor), e.Bounds, sf);
+                using (StringFormat sf = new StringFormat())
+                using (SolidBrush fore = new SolidBrush(e.ForeColor))
+                {
+                    sf.LineAlignment = StringAlignment.Center;
+                    e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(),
+                e.Font, fore, e.Bounds, sf);
+                }
             }
             e.DrawFocusRectangle();
         }

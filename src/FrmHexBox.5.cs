@@ -25,10 +25,11 @@ namespace DrariLin
 				this.mChipSize = Convert.ToUInt32(this.tbSize.Text, 16);
 				this.mBAddr = Convert.ToUInt32(this.tbBA.Text, 16);
 				chipSize = this.mChipSize;
+				baseAddr = this.mBAddr;
 			}
 			// The length check applies only to non-EEPROM types; EEPROM sizes are checked against
 			// the chip's real size below.
-			if (!((IEnumerable<uint>)this.mArrEEPROM).Contains(this.mChipType) && chipSize != this.mChipSize)
+			if (!((IEnumerable<uint>)this.mArrEEPROM).Contains(this.mChipType) && (uint)this.mWriteData.Length != this.mChipSize)
 			{
 				this.MessageTips(CommTools.Lang.LangSwitch("DataSizeNotOK_Tip"), false);
 				return RetMsg.DATA_SIZE_NOT_MATCH;

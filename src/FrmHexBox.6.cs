@@ -151,10 +151,11 @@ namespace DrariLin
                     FrmTaskProgressBar frmTaskProgress = new FrmTaskProgressBar();
                     frmTaskProgress.TaskType = 1;
                     frmTaskProgress.AdapterFile = adapterFile;
-                    frmTaskProgress.ShowDialog(owner);
+                    DialogResult upgrade = frmTaskProgress.ShowDialog(owner);
+                    frmTaskProgress.Dispose();
                     // Only DialogResult.No counts as failure. Any other result of the progress
                     // dialog is reported as a successful upgrade.
-                    if (frmTaskProgress.DialogResult == DialogResult.No)
+                    if (upgrade == DialogResult.No)
                     {
                         MessageTips(Lang.LangSwitch("AdapterUpgradeFailed_TIP"), true);
                         Operation.PowerOffDevice();//断电

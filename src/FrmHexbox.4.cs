@@ -527,6 +527,10 @@ namespace DrariLin
                     System.Buffer.BlockCopy(b2, 0, mWriteData, 0, b2.Length);           
                     System.Buffer.BlockCopy(mData, 0, mWriteData, b2.Length, mData.Length);      
                 }
+                else
+                {
+                    mWriteData = mData;
+                }
 
                 this.HexShow(this.mWriteData);
                 MessageTips(Lang.LangSwitch("ReadComplete_TIP"), true);

@@ -114,9 +114,10 @@ namespace DrariLin
 
             FrmDetail fr = new FrmDetail();
             fr.ShowInTaskbar = false;
-            fr.ShowDialog();
+            DialogResult detail = fr.ShowDialog();
+            fr.Dispose();
 
-            if (fr.DialogResult == DialogResult.OK)
+            if (detail == DialogResult.OK)
             {
                 if (Global.DevVer == 2)
                 {

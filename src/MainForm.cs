@@ -365,9 +365,7 @@ namespace DrariLin
                                 guid = strDevName[3];
                                 if (port == "USB" && vid == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
                                 {
-                                    Global.WorkThread = new Thread(Arrival);
-                                    Global.WorkThread.IsBackground = true;
-                                    Global.WorkThread.Start();
+                                    BeginInvoke(new Action(Arrival));
                                 }
                             }
                         }
@@ -471,6 +469,7 @@ namespace DrariLin
             result = SpOpera.ReadEndDateCount(ref Global.OriginAuthInfo);
             if (result != RetMsg.EOK)
             {
+                Operation.DeviceClose();
                 Dlg.ShowTips(Lang.LangSwitch(result.ToString()));
                 return false;
             }
@@ -478,6 +477,7 @@ namespace DrariLin
             if (Data[6] != 0xC5)
             {
                 Global.DevId = "FFFFFFFFFFFFFFFF";
+                Operation.DeviceClose();
                 Dlg.ShowTips(Lang.LangSwitch("DATA_DeviceDoesNotMatch"));
                 return false;
             }
@@ -493,6 +493,7 @@ namespace DrariLin
             if (!Flows.DeviceCheck())
             {
                 Global.LinkDevice = false;
+                Operation.DeviceClose();
                 return false;
             }
             #endregion

@@ -249,14 +249,10 @@ namespace DrariLin
                                     guid = split[3];
                                     if (vid == "USB" && pid == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
                                     {
-                                        // The connect sequence runs on a background thread because
-                                        // DeviceArrival retries up to five times with a 1 s sleep,
-                                        // which would stall the message loop. Arrival writes to
-                                        // controls directly, which the constructor allows by
-                                        // setting CheckForIllegalCrossThreadCalls to false.
-                                        Global.WorkThread = new Thread(Arrival);
-                                        Global.WorkThread.IsBackground = true;
-                                        Global.WorkThread.Start();
+                                        // Arrival writes to controls and shows dialogs, so it is
+                                        // posted to this form's thread, as the start runs it. Its
+                                        // retries (up to five, 1 s apart) hold the form meanwhile.
+                                        BeginInvoke(new Action(Arrival));
                                     }
                                 }
                             }
@@ -526,6 +522,7 @@ namespace DrariLin
             retMsg = SpOpera.ReadEndDateCount(ref Global.OriginAuthInfo);
             if (retMsg != RetMsg.Success)
             {
+                Operation.DeviceClose();
                 Dlg.ShowTips(Lang.LangSwitch(((RetMsg)retMsg).ToString()));
                 return false;
             }
@@ -540,6 +537,7 @@ namespace DrariLin
             if (Data[6] != 0xC5)
             {
                 Global.DevId = "FFFFFFFFFFFFFFFF";
+                Operation.DeviceClose();
                 Dlg.ShowTips(Lang.LangSwitch("DATA_DeviceDoesNotMatch"));
                 return false;
             }
@@ -565,6 +563,7 @@ namespace DrariLin
             if (Flows.DeviceCheck() == false)
             {
                 Global.LinkDevice = false;
+                Operation.DeviceClose();
                 return false;
             }
 

@@ -100,16 +100,22 @@ namespace DrariLin
             HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
             Stream st = myrp.GetResponseStream();
             byte[] stBytes = new byte[1];
-            using (MemoryStream tmpStream = new MemoryStream())
+            try
             {
-                st.CopyTo(tmpStream);
-                stBytes = tmpStream.ToArray();
+                using (MemoryStream tmpStream = new MemoryStream())
+                {
+                    st.CopyTo(tmpStream);
+                    stBytes = tmpStream.ToArray();
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(filename));
+                File.WriteAllBytes(filename, stBytes);
             }
-            Directory.CreateDirectory(Path.GetDirectoryName(filename));
-            File.WriteAllBytes(filename, stBytes);
-            st.Close();
-            st.Dispose();
-            myrp.Close();
+            finally
+            {
+                st.Close();
+                st.Dispose();
+                myrp.Close();
+            }
             Myrq.Abort();
             return true;
         }
@@ -368,10 +374,17 @@ namespace DrariLin
             HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
             Stream st = myrp.GetResponseStream();
             StreamReader reader = new StreamReader(st, Encoding.GetEncoding(Encode));
-            string html = reader.ReadToEnd();
-            reader.Close();
-            st.Close();
-            return html;
+            try
+            {
+                string html = reader.ReadToEnd();
+                return html;
+            }
+            finally
+            {
+                reader.Close();
+                st.Close();
+                myrp.Close();
+            }
         }
 
         public static uint GetDF(uint EP)
@@ -461,7 +474,7 @@ namespace DrariLin
                         if (mbo.Properties[propKey].Value != null && mbo.Properties[propKey].Value.ToString().Contains("COM"))
                         {
                             string name = mbo.Properties[propKey].Value.ToString();//COM1  COM2  ...
-                            string Manufacturer = mbo.Properties["Manufacturer"].Value.ToString();//设备制造者
+                            string Manufacturer = Convert.ToString(mbo.Properties["Manufacturer"].Value);//设备制造者
 
                             if (Manufacturer == "FTDI")
                             {

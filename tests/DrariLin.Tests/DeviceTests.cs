@@ -75,6 +75,7 @@ namespace DrariLin.Tests
             Assert.Equal("FFFFFFFFFFFFFFFF", Global.DevId);
             Assert.Equal("0103", Global.BootVer);
             Assert.Equal(0x0120, Global.HardVer);
+            Operation.DeviceOpen();
             Assert.Equal(0xB6, DeviceStatus());
             Assert.Equal("", Global.EndDate);
         }

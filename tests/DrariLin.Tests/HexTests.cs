@@ -190,6 +190,9 @@ namespace DrariLin.Tests
             string chosen = null;
             Open(FlowStyle.PP, "2003", f => Reply(f, "FileOpenOKHexs1_Tip", DialogResult.No) ?? Choose(f, chosen));
 
+            DragEventArgs text = new DragEventArgs(new DataObject(DataFormats.Text, "text"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+            Private.Call(hex, "hexBox_DragEnter", hex, text);
+            Assert.Equal(DragDropEffects.None, text.Effect);
             File.WriteAllBytes(drop, new byte[0x100]);
             Drop(drop);
             Saw("HEXSelDataAgain_TIP");
@@ -240,6 +243,16 @@ namespace DrariLin.Tests
             Private.Call(hex, "HexShow", Pattern(0x10000, 2));
             Click("btnCheck");
             Saw("FailVerifyData_Tip");
+
+            // Base address and size typed in their boxes: the view must fit the size, then goes to the address.
+            Private.Get<TextBox>(hex, "tbBA").Text = "10000";
+            Private.Get<TextBox>(hex, "tbSize").Text = "8000";
+            Click("btnWrite");
+            Saw("DATA_SIZE_NOT_MATCH");
+            Assert.Equal(Blank(16), Chip(0x200, 0x10000, 16));
+            Private.Get<TextBox>(hex, "tbSize").Text = "10000";
+            Click("btnWrite");
+            Assert.Equal(Pattern(0x10000, 2), Chip(0x200, 0x10000, 0x10000));
         }
 
         [Fact]
@@ -390,8 +403,11 @@ namespace DrariLin.Tests
         {
             Layout.OpenDatabase();
             SpOpera.StoreFaultCodes(Codes);
+            Store(0x32, 0, Pattern(0x800));
             Open(FlowStyle.DD, item, null, cutAt);
             Assert.Contains(Lang.LangSwitch(done), Messages());
+            if (item == "5007")
+                Assert.Equal(Pattern(0x800), View());
             if (item == "5005" || item == "5009")
                 Assert.Empty(StoredCodes());
         }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CommTools;
 using Xunit;
@@ -99,6 +100,39 @@ namespace DrariLin.Tests
                     Assert.True(timer.Enabled);
                     form.Hide();
                 }
+            });
+        }
+
+        [Fact]
+        public void MainFormLinksAPluggedDeviceOnItsOwnThread()
+        {
+            InProgram(() =>
+            {
+                MainForm form;
+                using (new Dialogs(Answer))
+                    form = Start<MainForm>(2);
+                Assert.Equal(RetMsg.OK, SpOpera.WriteEndDateCount(Licence.Token(EndDate, 10, 0)));
+                Control devId = Private.Get<Control>(form, "tbDevId");
+                bool? onFormThread = null;
+                MainForm.DEV_BROADCAST_DEVICEINTERFACE device = new MainForm.DEV_BROADCAST_DEVICEINTERFACE { dbcc_name = "USB#VID_0403&PID_6001#1#{219d0508-57a8-4ff5-97a1-bd86587c6c7e}" };
+                IntPtr lParam = Marshal.AllocHGlobal(8 + Marshal.SizeOf(device));
+                try
+                {
+                    Marshal.StructureToPtr(device, lParam + 8, false);
+                    using (new Dialogs(f => { onFormThread = !f.InvokeRequired; return DialogResult.OK; }))
+                    {
+                        Private.Call(form, "DefWndProc", Message.Create(form.Handle, 0x0219, (IntPtr)0x8000, lParam));
+                        for (DateTime end = DateTime.Now.AddSeconds(30); devId.Text != Lang.LangSwitch("NoDevice_Tip") && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                            Application.DoEvents();
+                    }
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(lParam);
+                }
+                Assert.Equal(Lang.LangSwitch("NoDevice_Tip"), devId.Text);
+                Assert.True(onFormThread, "the refusal was shown from another thread");
+                form.Hide();
             });
         }
 
