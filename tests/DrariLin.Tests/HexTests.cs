@@ -310,11 +310,11 @@ namespace DrariLin.Tests
             uint[] chosen = null;
             Open(FlowStyle.PP, "2002", f =>
             {
-                FrmPartion partion = f as FrmPartion;
-                if (partion == null || cancel)
-                    return partion == null ? (DialogResult?)null : DialogResult.Cancel;
-                Private.Get<NumericUpDown>(partion, "nudEP").Value = 4;
-                chosen = new[] { partion.EP, partion.DF };
+                FrmPartion partition = f as FrmPartion;
+                if (partition == null || cancel)
+                    return partition == null ? (DialogResult?)null : DialogResult.Cancel;
+                Private.Get<NumericUpDown>(partition, "nudEP").Value = 4;
+                chosen = new[] { partition.EP, partition.DF };
                 return DialogResult.OK;
             });
             Assert.Equal(Lang.LangSwitch("btnErase_Partition"), Private.Get<Button>(hex, "btnErase").Text);

@@ -10,7 +10,7 @@ using Xunit;
 namespace DrariLin.Tests
 {
     /// <summary>
-    /// Issue 7: picking a module from the main window's buttons (MainForm1): FrmThreeColumn (IC),
+    /// Picking a module from the main window's buttons (MainForm1): FrmThreeColumn (IC),
     /// FrmMcuList (MCU) and FrmFourColumn (ODO), each followed by FrmDetail, on the shipped database.
     /// The device end date is 2026-12-31, so the rows of version 2027-06-01 carry a ★.
     /// </summary>
@@ -53,7 +53,7 @@ namespace DrariLin.Tests
         /// The selection dialog it opens is handed to pick once shown, and cancelled if pick leaves it
         /// open; FrmDetail goes to detail (OK when null); message boxes get OK, other forms Cancel.
         /// </summary>
-        private static Dialogs Click(string button, Action<Form> pick, Func<FrmDetail, DialogResult> detail = null)
+        private static Dialogs Click(string handler, Action<Form> pick, Func<FrmDetail, DialogResult> detail = null)
         {
             MainForm1 main = Layout.MainWindow();
             Global.FrmHex = null;
@@ -78,7 +78,7 @@ namespace DrariLin.Tests
                 return null;
             }))
             {
-                Private.Call(main, button, main, EventArgs.Empty);
+                Private.Call(main, handler, main, EventArgs.Empty);
                 if (failed != null)
                     ExceptionDispatchInfo.Capture(failed).Throw();
                 if (Global.FrmHex != null)

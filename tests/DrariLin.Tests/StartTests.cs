@@ -14,7 +14,7 @@ using Xunit;
 namespace DrariLin.Tests
 {
     /// <summary>
-    /// Issue 6: the start and the two main windows. Each in-process test starts the program afresh
+    /// The start and the two main windows. Each in-process test starts the program afresh
     /// in an AppDomain set up like DrariLin.exe (its folder and DrariLin.exe.config): Global, Lang
     /// and the device stand-in at their start values, the stand-in without a licence until the
     /// test's own Licence.Grant. The paths that end the process (welcome No, no licence, the

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CommTools;
-using DrariLin;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -14,9 +13,9 @@ using Xunit;
 namespace DrariLin.Tests
 {
     /// <summary>
-    /// The licensed state, set by the test's own calls as DESIGN.md describes: a token that the
-    /// test encrypts itself with Global.key is stored in the device stand-in, and activation is
-    /// set as a granted server activation would set it. Product code never does either.
+    /// The licensed state, set by the test's own calls: a token that the test encrypts itself
+    /// with Global.key is stored in the device stand-in, and activation is set as a granted server
+    /// activation would set it. Product code never does either.
     /// </summary>
     public static class Licence
     {
