@@ -1,6 +1,3 @@
-using System.Diagnostics;
-using System.Xml.Serialization;
-
 namespace DrariLin.Service {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

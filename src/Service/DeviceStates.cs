@@ -1,5 +1,4 @@
 namespace DrariLin.Service {
-    using System;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3062.0")]
