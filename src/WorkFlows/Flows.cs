@@ -1,7 +1,6 @@
 using CommTools;
 using DrariLin.Service;
 using System;
-using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using DrariLin.Interaction;
@@ -25,9 +24,9 @@ namespace DrariLin.WorkFlows
             {
                 // 校验客户端版本合法性  
                 string file = "LC_Data\\upgradeData.dat";
-                byte[] binkData = (byte[])FileHandle.ReadFileData(file);
+                byte[] upgradeData = FileHandle.ReadFileData(file);
                 byte[] subBytes = new byte[32];
-                Buffer.BlockCopy(binkData, 4, subBytes, 0, 32);
+                Buffer.BlockCopy(upgradeData, 4, subBytes, 0, 32);
                 string fileVer = System.Text.Encoding.Unicode.GetString(subBytes);
                 string[] temp = fileVer.Split('.');
                 fileVer = temp[0];

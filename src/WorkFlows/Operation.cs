@@ -1,8 +1,5 @@
-using DrariLin.Service;
 using System;
-using System.Windows.Forms;
 using CommTools;
-using DrariLin.Interaction;
 
 namespace DrariLin.WorkFlows
 {
@@ -63,7 +60,7 @@ namespace DrariLin.WorkFlows
         /// 进入安全模式
         /// </summary>
         /// <param name="nChipType"></param>
-        /// /// <param name="output_data">读取的数据</param>
+        /// <param name="output_data">读取的数据</param>
         /// <returns></returns>
         public static RetMsg EnterSafeMode(uint nChipType,out byte[] output_data)
         {
