@@ -52,7 +52,7 @@ namespace DrariLin
             this.btnCancel.TabIndex = 23;
             this.btnCancel.Text = "取消";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.button2_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             //
             // btnOK
             // 

@@ -16,12 +16,12 @@ namespace DrariLin
         /// their cascade while this is true, so that lists filled by a search are not overwritten.
         /// It must be set before MySearch runs.
         /// </summary>
-        bool flag = false;  //是否搜索模式
+        bool searchMode = false;  //是否搜索模式
         /// <summary>
         /// This is a ready-made SQL condition that is pasted after WHERE in every query. Each query
         /// appends further conditions with " and ...", so this fragment must stay valid on its own.
         /// </summary>
-        string isEnabale = "是否启用 = " + "'" + "是" + "'";   //panduan shi fou keyong
+        string enabledFilter = "是否启用 = " + "'" + "是" + "'";   //panduan shi fou keyong
         /// <summary>
         /// These five fields hold the database column names used in every query. Load sets them per
         /// flow style and language before the first query runs. Queries built before Load use these
@@ -56,7 +56,7 @@ namespace DrariLin
                     // The parentheses are needed because the fragment is followed by " and ...".
                     // Without them, the OR would bind looser than the ANDs, and the other filters
                     // would apply to only one side.
-                    isEnabale = "(是否启用 = " + "'" + "是" + "'" + " or 是否启用 = '测试版')";
+                    enabledFilter = "(是否启用 = " + "'" + "是" + "'" + " or 是否启用 = '测试版')";
                 }
 
                 if (Global.FlowStyle == FlowStyle.FICA)
@@ -131,7 +131,7 @@ namespace DrariLin
                     // Moving from no selection to index 0 raises lstFirst_SelectedIndexChanged.
                     // The column-name fields above must already be set before this line.
                     lstFirst.SelectedIndex = 0;
-                    string sel = String.Format("SELECT {0} FROM ODO WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {3}", factory, series_module, SqlText(lstFirst.Text), factory);
+                    string sel = String.Format("SELECT {0} FROM ODO WHERE " + enabledFilter + " and {1} = '{2}' GROUP BY {3}", factory, series_module, SqlText(lstFirst.Text), factory);
                     lstSecond.DataSource = DataOperation.GetListData(sel);
                     // Setting a ListBox's Text selects the matching item and raises
                     // SelectedIndexChanged. That cascade fills the next list, so the order First,
@@ -175,7 +175,7 @@ namespace DrariLin
 
                     // For this flow the first list comes from the table itself, with each series
                     // or module shown once.
-                    string sel = String.Format("SELECT {0} FROM SRS WHERE " + isEnabale + " GROUP BY {1}",series_module, series_module);
+                    string sel = String.Format("SELECT {0} FROM SRS WHERE " + enabledFilter + " GROUP BY {1}",series_module, series_module);
                     lstFirst.DataSource = DataOperation.GetListData(sel);
                     lstFirst.Text = Global.FirstList;
                     lstSecond.Text = Global.SecondList;
@@ -225,7 +225,7 @@ namespace DrariLin
                         notes = "注意事项";
                     }
 
-                    string sel = String.Format("SELECT {0} FROM ECU WHERE " + isEnabale + " GROUP BY {1}", series_module, series_module);
+                    string sel = String.Format("SELECT {0} FROM ECU WHERE " + enabledFilter + " GROUP BY {1}", series_module, series_module);
                     lstFirst.DataSource = DataOperation.GetListData(sel);
                     lstFirst.Text = Global.FirstList;
                     lstSecond.Text = Global.SecondList;
@@ -290,7 +290,7 @@ namespace DrariLin
             {
                 // The argument order differs from the list order. The pairs are series and First,
                 // type/code and Third, factory and Second, and style/chip and Fourth.
-                string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM ODO WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}' and {7}='{8}'", notes, series_module, SqlText(Global.FirstList), 
+                string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM ODO WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' and {5}='{6}' and {7}='{8}'", notes, series_module, SqlText(Global.FirstList), 
                                                                                     type_code, SqlText(Global.ThirdList), factory, SqlText(Global.SecondList), style_chip, SqlText(Global.FourthList));
                 // The item's adapter, diagram, ID and notice are written directly into Global for
                 // FrmDetail to use.
@@ -298,13 +298,13 @@ namespace DrariLin
             }
             else if (Global.FlowStyle == FlowStyle.DD) 
             {
-                string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM SRS WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}' and {7}='{8}'", notes, series_module, SqlText(Global.FirstList), 
+                string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM SRS WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' and {5}='{6}' and {7}='{8}'", notes, series_module, SqlText(Global.FirstList), 
                                                                                     type_code, SqlText(Global.ThirdList), factory, SqlText(Global.SecondList), style_chip, SqlText(Global.FourthList));
                 DataOperation.GetItemInfo(sel, out Global.Adapter, out Global.Diagram, out Global.ItemID, out Global.Notice, out ver, out endVer);
             }
             else if (Global.FlowStyle == FlowStyle.TD) 
             {
-                string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM ECU WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}' and {7}='{8}'", notes, series_module, SqlText(Global.FirstList), 
+                string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM ECU WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' and {5}='{6}' and {7}='{8}'", notes, series_module, SqlText(Global.FirstList), 
                                                                                     type_code, SqlText(Global.ThirdList), factory, SqlText(Global.SecondList), style_chip, SqlText(Global.FourthList));
                 DataOperation.GetItemInfo(sel, out Global.Adapter, out Global.Diagram, out Global.ItemID, out Global.Notice, out ver, out endVer);
             }
@@ -329,7 +329,7 @@ namespace DrariLin
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -343,42 +343,42 @@ namespace DrariLin
         private void lstFirst_SelectedIndexChanged(object sender, EventArgs e)
         {
             // In search mode the second list is left as the search filled it.
-            if (Global.FlowStyle == FlowStyle.FICA && flag == false)
+            if (Global.FlowStyle == FlowStyle.FICA && !searchMode)
             {
                 // GROUP BY on the selected column yields each maker only once for the chosen
                 // category.
-                string sel = String.Format("SELECT {0} FROM ODO WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {3}", factory, series_module, SqlText(lstFirst.Text), factory);
+                string sel = String.Format("SELECT {0} FROM ODO WHERE " + enabledFilter + " and {1} = '{2}' GROUP BY {3}", factory, series_module, SqlText(lstFirst.Text), factory);
                 lstSecond.DataSource = DataOperation.GetListData(sel);
             }
-            else if (Global.FlowStyle == FlowStyle.DD && flag == false)
+            else if (Global.FlowStyle == FlowStyle.DD && !searchMode)
             {
-                string sel = String.Format("SELECT {0} FROM SRS WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {3}", factory, series_module, SqlText(lstFirst.Text), factory);
+                string sel = String.Format("SELECT {0} FROM SRS WHERE " + enabledFilter + " and {1} = '{2}' GROUP BY {3}", factory, series_module, SqlText(lstFirst.Text), factory);
                 lstSecond.DataSource = DataOperation.GetListData(sel);
             }
-            else if (Global.FlowStyle == FlowStyle.TD && flag == false)
+            else if (Global.FlowStyle == FlowStyle.TD && !searchMode)
             {
-                string sel = String.Format("SELECT {0} FROM ECU WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {3}", factory, series_module, SqlText(lstFirst.Text), factory);
+                string sel = String.Format("SELECT {0} FROM ECU WHERE " + enabledFilter + " and {1} = '{2}' GROUP BY {3}", factory, series_module, SqlText(lstFirst.Text), factory);
                 lstSecond.DataSource = DataOperation.GetListData(sel);
             }
         }
 
         private void lstSecond_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Global.FlowStyle == FlowStyle.FICA && flag == false)
+            if (Global.FlowStyle == FlowStyle.FICA && !searchMode)
             {
                 // The third list holds distinct type/code values for the chosen first and second
                 // entries.
-                string sel = String.Format("SELECT {0} FROM ODO WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' GROUP BY {5}", type_code, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code);
+                string sel = String.Format("SELECT {0} FROM ODO WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' GROUP BY {5}", type_code, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code);
                 lstThird.DataSource = DataOperation.GetListData(sel);
             }
-            else if (Global.FlowStyle == FlowStyle.DD && flag == false)
+            else if (Global.FlowStyle == FlowStyle.DD && !searchMode)
             {
-                string sel = String.Format("SELECT {0} FROM SRS WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' GROUP BY {5}", type_code, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code);
+                string sel = String.Format("SELECT {0} FROM SRS WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' GROUP BY {5}", type_code, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code);
                 lstThird.DataSource = DataOperation.GetListData(sel);
             }
-            else if (Global.FlowStyle == FlowStyle.TD && flag == false)
+            else if (Global.FlowStyle == FlowStyle.TD && !searchMode)
             {
-                string sel = String.Format("SELECT {0} FROM ECU WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' GROUP BY {5}", type_code, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code);
+                string sel = String.Format("SELECT {0} FROM ECU WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' GROUP BY {5}", type_code, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code);
                 lstThird.DataSource = DataOperation.GetListData(sel);
             }
         }
@@ -390,7 +390,7 @@ namespace DrariLin
             // fourth list is then rebuilt from those three values.
             if (Global.FlowStyle == FlowStyle.FICA)
             {
-                if (flag == true)
+                if (searchMode)
                 {
                     string ser = "";
                     string fact = "";
@@ -401,18 +401,18 @@ namespace DrariLin
                     // reads it from Global.
                     Global.ThirdList = lstThird.Text;
 
-                    string sel2 = String.Format("SELECT 版本,{0},{1},{2},{3} FROM ODO WHERE " + isEnabale + " and {4} = '{5}'", series_module, factory, type_code, style_chip, type_code, SqlText(Global.ThirdList));
-                    List<string> ls = DataOperation.GetSearchItemInfoFour(sel2, Convert.ToDateTime(Global.EndDate), Global.OpenAll, flag, out ser, out fact, out code, out style);
+                    string sel2 = String.Format("SELECT 版本,{0},{1},{2},{3} FROM ODO WHERE " + enabledFilter + " and {4} = '{5}'", series_module, factory, type_code, style_chip, type_code, SqlText(Global.ThirdList));
+                    DataOperation.GetSearchItemInfoFour(sel2, Convert.ToDateTime(Global.EndDate), Global.OpenAll, searchMode, out ser, out fact, out code, out style);
                     lstFirst.Items.Clear();
                     lstSecond.Items.Clear();
                     lstFirst.Items.Add(ser);
                     lstSecond.Items.Add(fact);
-                    // These selections raise the first and second list handlers, but flag is true,
+                    // These selections raise the first and second list handlers, but searchMode is true,
                     // so lstThird is not reloaded.
                     lstFirst.SelectedIndex = 0;
                     lstSecond.SelectedIndex = 0;
 
-                    string sel = String.Format("SELECT {0},版本 FROM ODO WHERE " + isEnabale 
+                    string sel = String.Format("SELECT {0},版本 FROM ODO WHERE " + enabledFilter 
                         + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
                     List<string> ls2 = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
                     // The binding is dropped so Items can be cleared and filled by hand, with
@@ -441,7 +441,7 @@ namespace DrariLin
 
                 }
                 else {
-                    string sel = String.Format("SELECT {0},版本 FROM ODO WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
+                    string sel = String.Format("SELECT {0},版本 FROM ODO WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
                     // Outside search mode the fourth list is rebound to the query result each time
                     // the third selection changes.
                     lstFourth.DataSource = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
@@ -449,7 +449,7 @@ namespace DrariLin
             }
             else if (Global.FlowStyle == FlowStyle.DD)
             {
-                if (flag == true)
+                if (searchMode)
                 {
                     string ser = "";
                     string fact = "";
@@ -458,8 +458,8 @@ namespace DrariLin
 
                     Global.ThirdList = lstThird.Text;
 
-                    string sel2 = String.Format("SELECT 版本,{0},{1},{2},{3} FROM SRS WHERE " + isEnabale + " and {4} = '{5}'", series_module, factory, type_code, style_chip, type_code, SqlText(Global.ThirdList));
-                    List<string> ls = DataOperation.GetSearchItemInfoFour(sel2, Convert.ToDateTime(Global.EndDate), Global.OpenAll, flag, out ser, out fact, out code, out style);
+                    string sel2 = String.Format("SELECT 版本,{0},{1},{2},{3} FROM SRS WHERE " + enabledFilter + " and {4} = '{5}'", series_module, factory, type_code, style_chip, type_code, SqlText(Global.ThirdList));
+                    DataOperation.GetSearchItemInfoFour(sel2, Convert.ToDateTime(Global.EndDate), Global.OpenAll, searchMode, out ser, out fact, out code, out style);
                     lstFirst.Items.Clear();
                     lstSecond.Items.Clear();
                     lstFirst.Items.Add(ser);
@@ -467,7 +467,7 @@ namespace DrariLin
                     lstFirst.SelectedIndex = 0;
                     lstSecond.SelectedIndex = 0;
 
-                    string sel = String.Format("SELECT {0},版本 FROM SRS WHERE " + isEnabale
+                    string sel = String.Format("SELECT {0},版本 FROM SRS WHERE " + enabledFilter
                         + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
                     List<string> ls2 = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
                     lstFourth.DataSource = null;
@@ -491,7 +491,7 @@ namespace DrariLin
                     }
                 }
                 else {
-                    string sel = String.Format("SELECT {0},版本 FROM SRS WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
+                    string sel = String.Format("SELECT {0},版本 FROM SRS WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
                     lstFourth.DataSource = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
                 }
 
@@ -499,7 +499,7 @@ namespace DrariLin
             }
             else if (Global.FlowStyle == FlowStyle.TD)
             {
-                if (flag == true)
+                if (searchMode)
                 {
                     string ser = "";
                     string fact = "";
@@ -508,8 +508,8 @@ namespace DrariLin
 
                     Global.ThirdList = lstThird.Text;
 
-                    string sel2 = String.Format("SELECT 版本,{0},{1},{2},{3} FROM ECU WHERE " + isEnabale + " and {4} = '{5}'", series_module, factory, type_code, style_chip, type_code, SqlText(Global.ThirdList));
-                    List<string> ls = DataOperation.GetSearchItemInfoFour(sel2, Convert.ToDateTime(Global.EndDate), Global.OpenAll, flag, out ser, out fact, out code, out style);
+                    string sel2 = String.Format("SELECT 版本,{0},{1},{2},{3} FROM ECU WHERE " + enabledFilter + " and {4} = '{5}'", series_module, factory, type_code, style_chip, type_code, SqlText(Global.ThirdList));
+                    DataOperation.GetSearchItemInfoFour(sel2, Convert.ToDateTime(Global.EndDate), Global.OpenAll, searchMode, out ser, out fact, out code, out style);
                     lstFirst.Items.Clear();
                     lstSecond.Items.Clear();
                     lstFirst.Items.Add(ser);
@@ -517,7 +517,7 @@ namespace DrariLin
                     lstFirst.SelectedIndex = 0;
                     lstSecond.SelectedIndex = 0;
 
-                    string sel = String.Format("SELECT {0},版本 FROM ECU WHERE " + isEnabale
+                    string sel = String.Format("SELECT {0},版本 FROM ECU WHERE " + enabledFilter
                         + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
                     List<string> ls2 = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
                     lstFourth.DataSource = null;
@@ -541,7 +541,7 @@ namespace DrariLin
                     }
                 }
                 else {
-                    string sel = String.Format("SELECT {0},版本 FROM ECU WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
+                    string sel = String.Format("SELECT {0},版本 FROM ECU WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' and {5}='{6}' GROUP BY {7},版本", style_chip, series_module, SqlText(lstFirst.Text), factory, SqlText(lstSecond.Text), type_code, SqlText(lstThird.Text), style_chip);
                     lstFourth.DataSource = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
                 }
 
@@ -570,15 +570,15 @@ namespace DrariLin
                 // Text made only of spaces counts as empty and leaves search mode.
                 if (tbSelect.Text.Trim() != "")
                 {
-                    flag = true;
+                    searchMode = true;
 
                     MySearch();
                 }
                 else
                 {
-                    flag = false;
+                    searchMode = false;
                     // Restoring the six fixed entries and selecting the first one runs the normal
-                    // cascade again, because flag is false at that point.
+                    // cascade again, because searchMode is false at that point.
                     lstFirst.Items.Clear();
 
                     if (Lang.CH_EN == "EN")
@@ -604,16 +604,16 @@ namespace DrariLin
             {
                 if (tbSelect.Text.Trim() != "")
                 {
-                    flag = true;
+                    searchMode = true;
 
                     MySearch();
                 }
                 else
                 {
-                    flag = false;
+                    searchMode = false;
                     // Rebinding the first list restores the full set of distinct series or modules
                     // in this flow.
-                    string sel = String.Format("SELECT {0} FROM SRS WHERE " + isEnabale + " GROUP BY {1}", series_module, series_module);
+                    string sel = String.Format("SELECT {0} FROM SRS WHERE " + enabledFilter + " GROUP BY {1}", series_module, series_module);
                     lstFirst.DataSource = DataOperation.GetListData(sel);
                 }
             }
@@ -621,14 +621,14 @@ namespace DrariLin
             {
                 if (tbSelect.Text.Trim() != "")
                 {
-                    flag = true;
+                    searchMode = true;
 
                     MySearch();
                 }
                 else
                 {
-                    flag = false;
-                    string sel = String.Format("SELECT {0} FROM ECU WHERE " + isEnabale + " GROUP BY {1}", series_module, series_module);
+                    searchMode = false;
+                    string sel = String.Format("SELECT {0} FROM ECU WHERE " + enabledFilter + " GROUP BY {1}", series_module, series_module);
                     lstFirst.DataSource = DataOperation.GetListData(sel);
                 }
             }
@@ -639,7 +639,7 @@ namespace DrariLin
         {
             if (Global.FlowStyle == FlowStyle.FICA)
             {
-                string sel = String.Format("SELECT 版本,{0},{1},{2},{3} FROM ODO WHERE " + isEnabale + " and {4} like '%{5}%'", series_module, factory, type_code, style_chip, type_code, SqlText(tbSelect.Text.Trim()));
+                string sel = String.Format("SELECT 版本,{0},{1},{2},{3} FROM ODO WHERE " + enabledFilter + " and {4} like '%{5}%'", series_module, factory, type_code, style_chip, type_code, SqlText(tbSelect.Text.Trim()));
 
                 string ser = "";
                 string fact = "";
@@ -684,11 +684,11 @@ namespace DrariLin
                 }
 
                 // Selecting the third item below raises lstThird_SelectedIndexChanged. Because
-                // flag is true, that handler clears the fourth list and refills it for the
+                // searchMode is true, that handler clears the fourth list and refills it for the
                 // selected code, replacing this entry.
                 lstFourth.Items.Add(style);
 
-                // Because flag is already true, these selections do not trigger the first and
+                // Because searchMode is already true, these selections do not trigger the first and
                 // second list cascades.
                 lstFirst.SelectedIndex = 0;
                 lstSecond.SelectedIndex = 0;
@@ -697,7 +697,7 @@ namespace DrariLin
             }
             else if (Global.FlowStyle == FlowStyle.DD)
             {
-                string sel = String.Format("SELECT 版本,{0},{1},{2},{3} FROM SRS WHERE " + isEnabale + " and {4} like '%{5}%'", series_module, factory, type_code, style_chip, type_code, SqlText(tbSelect.Text.Trim()));
+                string sel = String.Format("SELECT 版本,{0},{1},{2},{3} FROM SRS WHERE " + enabledFilter + " and {4} like '%{5}%'", series_module, factory, type_code, style_chip, type_code, SqlText(tbSelect.Text.Trim()));
 
                 string ser = "";
                 string fact = "";
@@ -742,7 +742,7 @@ namespace DrariLin
             }
             else if (Global.FlowStyle == FlowStyle.TD)
             {
-                string sel = String.Format("SELECT 版本,{0},{1},{2},{3} FROM ECU WHERE " + isEnabale + " and {4} like '%{5}%'", series_module, factory, type_code, style_chip, type_code, SqlText(tbSelect.Text.Trim()));
+                string sel = String.Format("SELECT 版本,{0},{1},{2},{3} FROM ECU WHERE " + enabledFilter + " and {4} like '%{5}%'", series_module, factory, type_code, style_chip, type_code, SqlText(tbSelect.Text.Trim()));
 
                 string ser = "";
                 string fact = "";

@@ -12,8 +12,8 @@ namespace DrariLin
     /// </summary>
     public partial class FrmThreeColumn : Form
     {
-        bool flag = false;  //是否搜索模式
-        string isEnabale = "是否启用 = " + "'" + "是" + "'";
+        bool searchMode = false;  //是否搜索模式
+        string enabledFilter = "是否启用 = " + "'" + "是" + "'";
         /// <summary>
         /// 表名（也是标签键的后缀）与三个列表的中文、英文列名
         /// </summary>
@@ -35,7 +35,7 @@ namespace DrariLin
             try
             {
                 if (Global.isTest)
-                    isEnabale = "(是否启用 = " + "'" + "是" + "'" + " or 是否启用 = '测试版')";
+                    enabledFilter = "(是否启用 = " + "'" + "是" + "'" + " or 是否启用 = '测试版')";
 
                 this.Text = Lang.LangSwitch("FrmColumn_text");
                 lblFirst.Text = Lang.LangSwitch("lblFirst_" + table);
@@ -69,7 +69,7 @@ namespace DrariLin
 
         private void LoadFirst()
         {
-            string sel = String.Format("SELECT {0} FROM " + table + " WHERE " + isEnabale + " GROUP BY {0}", type);
+            string sel = String.Format("SELECT {0} FROM " + table + " WHERE " + enabledFilter + " GROUP BY {0}", type);
             lstFirst.DataSource = DataOperation.GetListData(sel);
         }
 
@@ -108,7 +108,7 @@ namespace DrariLin
             Global.ThirdList = lstSecond.Text;
             Global.FourthList = lstThird.Text;
 
-            string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM " + table + " WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' and {5}='{6}'", notes, type, FrmFourColumn.SqlText(Global.SecondList),
+            string sel = String.Format("SELECT 适配器,接线图,ID,{0},名称,版本 FROM " + table + " WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' and {5}='{6}'", notes, type, FrmFourColumn.SqlText(Global.SecondList),
                                                                                 factory, FrmFourColumn.SqlText(Global.ThirdList), model, FrmFourColumn.SqlText(Global.FourthList));
             DataOperation.GetItemInfo(sel, out Global.Adapter, out Global.Diagram, out Global.ItemID, out Global.Notice, out ver, out endVer);
 
@@ -141,18 +141,18 @@ namespace DrariLin
         //第一列选择事件
         private void lstFirst_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (flag == false)
+            if (!searchMode)
             {
-                string sel = String.Format("SELECT {0} FROM " + table + " WHERE " + isEnabale + " and {1} = '{2}' GROUP BY {0}", factory, type, FrmFourColumn.SqlText(lstFirst.Text));
+                string sel = String.Format("SELECT {0} FROM " + table + " WHERE " + enabledFilter + " and {1} = '{2}' GROUP BY {0}", factory, type, FrmFourColumn.SqlText(lstFirst.Text));
                 lstSecond.DataSource = DataOperation.GetListData(sel);
             }
         }
 
         private void lstSecond_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (flag == false)
+            if (!searchMode)
             {
-                string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + isEnabale + " and {1}='{2}' and {3}='{4}' GROUP BY {0},版本", model, type, FrmFourColumn.SqlText(lstFirst.Text), factory, FrmFourColumn.SqlText(lstSecond.Text));
+                string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + enabledFilter + " and {1}='{2}' and {3}='{4}' GROUP BY {0},版本", model, type, FrmFourColumn.SqlText(lstFirst.Text), factory, FrmFourColumn.SqlText(lstSecond.Text));
                 lstThird.DataSource = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
             }
         }
@@ -162,15 +162,15 @@ namespace DrariLin
         /// </summary>
         private void lstThird_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (flag == true)
+            if (searchMode)
             {
                 string ser = "";
                 string fact = "";
                 string code = "";
                 string style = "";
 
-                string sel = String.Format("SELECT 版本,{0},{1},{2},{2} FROM " + table + " WHERE " + isEnabale + " and {2} = '{3}'", type, factory, model, FrmFourColumn.SqlText(lstThird.Text.Replace("★", "")));
-                DataOperation.GetSearchItemInfoFour(sel, Convert.ToDateTime(Global.EndDate), Global.OpenAll, flag, out ser, out fact, out code, out style);
+                string sel = String.Format("SELECT 版本,{0},{1},{2},{2} FROM " + table + " WHERE " + enabledFilter + " and {2} = '{3}'", type, factory, model, FrmFourColumn.SqlText(lstThird.Text.Replace("★", "")));
+                DataOperation.GetSearchItemInfoFour(sel, Convert.ToDateTime(Global.EndDate), Global.OpenAll, searchMode, out ser, out fact, out code, out style);
                 lstFirst.Items.Clear();
                 lstSecond.Items.Clear();
                 lstFirst.Items.Add(ser);
@@ -189,12 +189,12 @@ namespace DrariLin
         {
             if (tbSelect.Text.Trim() != "")
             {
-                flag = true;
+                searchMode = true;
                 MySearch();
             }
             else
             {
-                flag = false;
+                searchMode = false;
                 LoadFirst();
             }
         }
@@ -204,7 +204,7 @@ namespace DrariLin
         /// </summary>
         private void MySearch()
         {
-            string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + isEnabale + " and {0} like '%{1}%' GROUP BY {0},版本", model, FrmFourColumn.SqlText(tbSelect.Text.Trim()));
+            string sel = String.Format("SELECT {0},版本 FROM " + table + " WHERE " + enabledFilter + " and {0} like '%{1}%' GROUP BY {0},版本", model, FrmFourColumn.SqlText(tbSelect.Text.Trim()));
             List<string> ls = DataOperation.GetListDataWithStar(Convert.ToDateTime(Global.EndDate), Global.OpenAll, sel);
 
             lstFirst.DataSource = null;
