@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Windows.Forms;
 using System.Net;
 using System.IO;
 using System.Drawing;
 using System.Management;
-using System.Security.AccessControl;
 using DrariLin.Interaction;
 using System.Xml;
 using CommTools;
@@ -96,9 +94,9 @@ namespace DrariLin
         /// <returns></returns>
         public static bool DownloadFile(string URL, string filename)
         {
-            HttpWebRequest Myrq = (HttpWebRequest)HttpWebRequest.Create(URL);
-            HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
-            Stream st = myrp.GetResponseStream();
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(URL);
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            Stream st = response.GetResponseStream();
             byte[] stBytes = new byte[1];
             try
             {
@@ -114,9 +112,9 @@ namespace DrariLin
             {
                 st.Close();
                 st.Dispose();
-                myrp.Close();
+                response.Close();
             }
-            Myrq.Abort();
+            request.Abort();
             return true;
         }
 
@@ -249,7 +247,7 @@ namespace DrariLin
             Buffer.BlockCopy(byID, 0, byKey, 0, 8);
             byKey[8] = (byte)(nChipType & 0xff);
             byKey[9] = (byte)((nChipType >> 8) & 0xff);
-            byKey[10] = (byte)(02);
+            byKey[10] = 2;
             byKey[11] = (byte)((nChipType >> 16) & 0xff);
             byKey = AesHelper.AesEncrypt(byKey, CommonTools.GetStrAsc(strKey));
             Buffer.BlockCopy(pbyData, 0, result, 0, pbyData.Length);
@@ -282,12 +280,12 @@ namespace DrariLin
         /// </summary>
         /// <param name="FileName"></param>
         /// <returns></returns>
-        public static bool GetFileOne(string enstrFileName, out string FileName, out int dwFileAddress, out int dwFileLenght, out byte[] fileData)
+        public static bool GetFileOne(string filePath, out string FileName, out int dwFileAddress, out int dwFileLength, out byte[] fileData)
         {
             int nFileCount = -1;
-            int nUnitLenght = 532;
-            dwFileAddress = dwFileLenght = 0;
-            byte[] AllData = FileHandle.ReadFileData(enstrFileName);
+            int nUnitLength = 532;
+            dwFileAddress = dwFileLength = 0;
+            byte[] AllData = FileHandle.ReadFileData(filePath);
             if (AllData == null || AllData.Length < 276)
             {
                 FileName = "";
@@ -297,24 +295,24 @@ namespace DrariLin
             nFileCount = (AllData[3] << 24) | (AllData[2] << 16) | (AllData[1] << 8) | AllData[0];
             byte[] data = new byte[260];
             Buffer.BlockCopy(AllData, 4, data, 0, 260);
-            int n = (nFileCount * nUnitLenght) + 4;
+            int n = (nFileCount * nUnitLength) + 4;
 
             FileName = System.Text.UnicodeEncoding.Unicode.GetString(data);
             dwFileAddress = (AllData[267] << 24) | (AllData[266] << 16) | (AllData[265] << 8) | AllData[264];
-            dwFileLenght = (AllData[271] << 24) | (AllData[270] << 16) | (AllData[269] << 8) | AllData[268];
+            dwFileLength = (AllData[271] << 24) | (AllData[270] << 16) | (AllData[269] << 8) | AllData[268];
             int wFileCheckSum = (AllData[275] << 24) | (AllData[274] << 16) | (AllData[273] << 8) | AllData[272];
 
-            if (nFileCount < 0 || dwFileAddress < 0 || dwFileLenght < 0 ||
-                (long)nFileCount * nUnitLenght + 4 + dwFileAddress + dwFileLenght > AllData.Length)
+            if (nFileCount < 0 || dwFileAddress < 0 || dwFileLength < 0 ||
+                (long)nFileCount * nUnitLength + 4 + dwFileAddress + dwFileLength > AllData.Length)
             {
                 fileData = new byte[0];
                 return false;
             }
 
-            fileData = new byte[dwFileLenght];
-            Buffer.BlockCopy(AllData, n + dwFileAddress, fileData, 0, dwFileLenght);
+            fileData = new byte[dwFileLength];
+            Buffer.BlockCopy(AllData, n + dwFileAddress, fileData, 0, dwFileLength);
             byte[] CheckSumdata = new byte[2];
-            if (!CRC.CRC16CheckSum(fileData, dwFileLenght, CheckSumdata, 2))
+            if (!CRC.CRC16CheckSum(fileData, dwFileLength, CheckSumdata, 2))
             {
                 return false;
             }
@@ -370,20 +368,19 @@ namespace DrariLin
         /// <returns></returns>
         public static string GetTxtFile(string URL, string Encode)
         {
-            HttpWebRequest Myrq = (HttpWebRequest)HttpWebRequest.Create(URL);
-            HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
-            Stream st = myrp.GetResponseStream();
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(URL);
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            Stream st = response.GetResponseStream();
             StreamReader reader = new StreamReader(st, Encoding.GetEncoding(Encode));
             try
             {
-                string html = reader.ReadToEnd();
-                return html;
+                return reader.ReadToEnd();
             }
             finally
             {
                 reader.Close();
                 st.Close();
-                myrp.Close();
+                response.Close();
             }
         }
 
@@ -458,10 +455,10 @@ namespace DrariLin
         //定义功能
         public static List<string> GetSerialPort()
         {
-            return GetHarewareInfo(HardwareEnum.Win32_PnPEntity, "Name");
+            return GetHardwareInfo(HardwareEnum.Win32_PnPEntity, "Name");
         }
         //定义功能方法
-        public static List<string> GetHarewareInfo(HardwareEnum hardType, string propKey)
+        public static List<string> GetHardwareInfo(HardwareEnum hardType, string propKey)
         {
             List<string> strs = new List<string>();try
             {
@@ -838,9 +835,7 @@ namespace DrariLin
             DataOperation.GetFaultCodesInfo(strQuery, out info1, out info2);
 
 
-            string value = dtc + ":" + pending + " " + info1 + "[" + info2 + "]";
-
-            return value;
+            return dtc + ":" + pending + " " + info1 + "[" + info2 + "]";
         }
 
         /// <summary>
@@ -853,8 +848,7 @@ namespace DrariLin
         {
 
             string[] values = param.Split(new char[] { '|' });
-            int pLenght = values.Length;
-            if (no < pLenght)
+            if (no < values.Length)
             {
                 return values[no];
             }
@@ -876,10 +870,10 @@ namespace DrariLin
             string r = "";
 
             string[] values = param.Split(new char[] { '|' });
-            int pLenght = values.Length;
+            int pLength = values.Length;
             for (int i = 0; i < 10; i++)
             {
-                if (i < pLenght)
+                if (i < pLength)
                 {
                     if (i == no)
                     {
@@ -898,7 +892,7 @@ namespace DrariLin
                     }
                     else
                     {
-                        r += "" + "|";
+                        r += "|";
                     }
                 }
             }
