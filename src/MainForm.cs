@@ -10,11 +10,9 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.IO;
-using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using DialogResult = System.Windows.Forms.DialogResult;
-using DataGridViewCellStyle = System.Windows.Forms.DataGridViewCellStyle;
 
 namespace DrariLin
 {
@@ -67,18 +65,17 @@ namespace DrariLin
                 {
                     Directory.Delete("flag");
 
-                    var Lang = CommonTools.ReadConfig("Lang");
-                    if (Lang == "CN")
+                    var lang = CommonTools.ReadConfig("Lang");
+                    if (lang == "CN")
                     {
-                        Lang = "cn";
+                        lang = "cn";
                     }
-                    if (Lang == "EN")
+                    if (lang == "EN")
                     {
-                        Lang = "en";
+                        lang = "en";
                     }
 
-                    string str = " " + Lang + " 00.00.00 0000";
-                    System.Diagnostics.Process.Start("UpdateSoft.exe", str);
+                    System.Diagnostics.Process.Start("UpdateSoft.exe", " " + lang + " 00.00.00 0000");
                     System.Diagnostics.Process.GetCurrentProcess().Kill();
 
                 }
@@ -187,15 +184,15 @@ namespace DrariLin
                 this.formHeight = Convert.ToDouble(ctrlContainer.Height);   //窗体高度
             }
 
-            foreach (Control ctrlInfo in ctrlContainer.Controls)
+            foreach (Control ctrl in ctrlContainer.Controls)
             {
-                if (ctrlInfo.Name.Trim() != "")
+                if (ctrl.Name.Trim() != "")
                 {
-                    this.ControlsInfo.Add(ctrlInfo.Name, ctrlInfo.Left + ctrlInfo.Width / 2 + "," + (ctrlInfo.Top + ctrlInfo.Height / 2) + "," + ctrlInfo.Width + "," + ctrlInfo.Height + "," + ctrlInfo.Font.Size);
+                    this.ControlsInfo.Add(ctrl.Name, ctrl.Left + ctrl.Width / 2 + "," + (ctrl.Top + ctrl.Height / 2) + "," + ctrl.Width + "," + ctrl.Height + "," + ctrl.Font.Size);
                 }
 
-                if (ctrlInfo is UserControl || ctrlInfo.Controls.Count <= 0) continue;
-                GetAllInitInfo(ctrlInfo);
+                if (ctrl is UserControl || ctrl.Controls.Count <= 0) continue;
+                GetAllInitInfo(ctrl);
             }
         }
 
@@ -213,28 +210,28 @@ namespace DrariLin
         private void ControlsChange(Control ctrlContainer)
         {
             //根据窗体缩放的比例确定控件的值
-            foreach (Control ctrlInfo in ctrlContainer.Controls)
+            foreach (Control ctrl in ctrlContainer.Controls)
             {
-                if (ctrlInfo.Name.Trim() != "")  //排除掉窗体和一些预定义控件
+                if (ctrl.Name.Trim() != "")  //排除掉窗体和一些预定义控件
                 {
                     var ctrlInfoArray = new double[5];
-                    if (!(ctrlInfo is UserControl) && ctrlInfo.Controls.Count > 0)
+                    if (!(ctrl is UserControl) && ctrl.Controls.Count > 0)
                     {
-                        this.ControlsChange(ctrlInfo);  //先把控件::子控件递归处理了
+                        this.ControlsChange(ctrl);  //先把控件::子控件递归处理了
                     }
 
-                    string[] ctrlInfoString = this.ControlsInfo[ctrlInfo.Name].Split(',');
+                    string[] ctrlInfoString = this.ControlsInfo[ctrl.Name].Split(',');
                     for (int i = 0; i < 5; i++)
                     {
                         ctrlInfoArray[i] = Convert.ToDouble(ctrlInfoString[i]);
                     }
                     var newWidth = ctrlInfoArray[2] * this.scaleX;
                     var newHeight = ctrlInfoArray[3] * this.scaleY;
-                    ctrlInfo.Left = Convert.ToInt32((ctrlInfoArray[0] * this.scaleX) - newWidth / 2);
-                    ctrlInfo.Top = Convert.ToInt32((ctrlInfoArray[1] * this.scaleY) - newHeight / 2);
-                    ctrlInfo.Width = Convert.ToInt32(newWidth);
-                    ctrlInfo.Height = Convert.ToInt32(newHeight);
-                    ctrlInfo.Font = new System.Drawing.Font(ctrlInfo.Font.Name, float.Parse((ctrlInfoArray[4] * (scaleX < scaleY ? scaleX : scaleY)).ToString()));
+                    ctrl.Left = Convert.ToInt32((ctrlInfoArray[0] * this.scaleX) - newWidth / 2);
+                    ctrl.Top = Convert.ToInt32((ctrlInfoArray[1] * this.scaleY) - newHeight / 2);
+                    ctrl.Width = Convert.ToInt32(newWidth);
+                    ctrl.Height = Convert.ToInt32(newHeight);
+                    ctrl.Font = new System.Drawing.Font(ctrl.Font.Name, float.Parse((ctrlInfoArray[4] * (scaleX < scaleY ? scaleX : scaleY)).ToString()));
 
                 }
             }
@@ -287,9 +284,7 @@ namespace DrariLin
             {
                 if (item.Name.Substring(item.Name.Length - 4, 4).ToLower() == ".bmp")
                 {
-                    var imgpath = item.FullName;
-                    var img = Image.FromFile(imgpath);
-                    Global.ImgList.Add(img);
+                    Global.ImgList.Add(Image.FromFile(item.FullName));
                 }
             }
             if (Global.ImgList.Count > 0)
@@ -327,25 +322,25 @@ namespace DrariLin
             base.DefWndProc(ref m);
             if (m.Msg == 0x0219)// 设备改变 WM_DEVICECHANGE = 0x0219; 
             {
-                string port = "";
-                string vid = "";
+                string bus = "";
+                string hardwareId = "";
                 string guid = "";
 
                 switch (m.WParam.ToInt32())
                 {
                     case 0x8004:  //拔出  DBT_DEVICEREMOVECOMPLETE = 0x8004    
-                        DEV_BROADCAST_DEVICEINTERFACE strDevObject = (DEV_BROADCAST_DEVICEINTERFACE)Marshal.PtrToStructure(m.LParam + 8, typeof(DEV_BROADCAST_DEVICEINTERFACE));
-                        if (strDevObject.dbcc_name != "")
+                        DEV_BROADCAST_DEVICEINTERFACE removed = (DEV_BROADCAST_DEVICEINTERFACE)Marshal.PtrToStructure(m.LParam + 8, typeof(DEV_BROADCAST_DEVICEINTERFACE));
+                        if (removed.dbcc_name != "")
                         {
-                            string[] strDevName = strDevObject.dbcc_name.Split('#');
+                            string[] strDevName = removed.dbcc_name.Split('#');
 
                             if (strDevName.Count() > 3)
                             {
-                                port = strDevName[0];
-                                vid = strDevName[1];
+                                bus = strDevName[0];
+                                hardwareId = strDevName[1];
                                 guid = strDevName[3];
 
-                                if (port == "USB" && vid == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
+                                if (bus == "USB" && hardwareId == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
                                 {
                                     Log.WriteLog("有设备拔出");
                                     DeviceRemove();
@@ -354,16 +349,16 @@ namespace DrariLin
                         }
                         break;
                     case 0x8000:
-                        DEV_BROADCAST_DEVICEINTERFACE strDevObj = (DEV_BROADCAST_DEVICEINTERFACE)Marshal.PtrToStructure(m.LParam + 8, typeof(DEV_BROADCAST_DEVICEINTERFACE));//DBT_DEVICEARRIVAL = 0x8000		
-                        if (strDevObj.dbcc_name != "")  //该设备为USB串口
+                        DEV_BROADCAST_DEVICEINTERFACE arrived = (DEV_BROADCAST_DEVICEINTERFACE)Marshal.PtrToStructure(m.LParam + 8, typeof(DEV_BROADCAST_DEVICEINTERFACE));//DBT_DEVICEARRIVAL = 0x8000		
+                        if (arrived.dbcc_name != "")  //该设备为USB串口
                         {
-                            string[] strDevName = strDevObj.dbcc_name.Split('#');
+                            string[] strDevName = arrived.dbcc_name.Split('#');
                             if (strDevName.Count() > 3)
                             {
-                                port = strDevName[0];
-                                vid = strDevName[1];
+                                bus = strDevName[0];
+                                hardwareId = strDevName[1];
                                 guid = strDevName[3];
-                                if (port == "USB" && vid == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
+                                if (bus == "USB" && hardwareId == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
                                 {
                                     BeginInvoke(new Action(Arrival));
                                 }
@@ -601,8 +596,8 @@ namespace DrariLin
         /// <returns></returns>
         public bool SoftInit()
         {
-            String path0 = System.IO.Directory.GetCurrentDirectory() + "\\mfcdb.dll";
-            using (System.IO.FileStream fs = System.IO.File.OpenRead(path0))
+            String dbFile = System.IO.Directory.GetCurrentDirectory() + "\\mfcdb.dll";
+            using (System.IO.FileStream fs = System.IO.File.OpenRead(dbFile))
             {
                 System.IO.BinaryReader br = new System.IO.BinaryReader(fs);
                 byte[] bt = br.ReadBytes((int)fs.Length);
@@ -616,10 +611,10 @@ namespace DrariLin
                     me = AesHelper.AesDecrypt(bt, Global.DBkey2);
                 }
 
-                path0 = System.Environment.CurrentDirectory + "\\LC_DB\\data.mdb";
-                using (System.IO.FileStream fs3 = new System.IO.FileStream(path0, System.IO.FileMode.Create))
+                dbFile = System.Environment.CurrentDirectory + "\\LC_DB\\data.mdb";
+                using (System.IO.FileStream writer = new System.IO.FileStream(dbFile, System.IO.FileMode.Create))
                 {
-                    fs3.Write(me, 0, me.Length);
+                    writer.Write(me, 0, me.Length);
                 }
             }
 

@@ -7,7 +7,6 @@ using CommTools;
 using System.Drawing;
 using DrariLin.WorkFlows;
 using System.Reflection;
-using DrariLin.Properties;
 using System.Diagnostics;
 using System.IO;
 using DrariLin.Service;
@@ -21,7 +20,7 @@ namespace DrariLin
         #region 私有变量
 
         private FormWindowState _previousState;
-        private int no;
+        private int latestMessageNo;
         private int nCurNo;
         private string messageNo = "";
         private string message = "";
@@ -56,10 +55,10 @@ namespace DrariLin
                 _previousState = WindowState;
 
                 //欢迎界面
-                FrmInit p = new FrmInit();
-                p.ShowInTaskbar = true;
-                p.ShowDialog(this);
-                if (p.DialogResult == DialogResult.No)
+                FrmInit frmInit = new FrmInit();
+                frmInit.ShowInTaskbar = true;
+                frmInit.ShowDialog(this);
+                if (frmInit.DialogResult == DialogResult.No)
                 {
                     // Choosing No on the welcome dialog ends the process before any device or
                     // network work starts.
@@ -95,13 +94,12 @@ namespace DrariLin
                 string sRet = Tools.GetTxtFile(file, "GB2312");
                 string[] split = sRet.Split(new char[1] { '*' });
                 messageNo = split[2];
-                no = Convert.ToInt32(messageNo);
-                string nNo = CommonTools.ReadConfig("MessageNo");
-                nCurNo = Convert.ToInt32(nNo);
+                latestMessageNo = Convert.ToInt32(messageNo);
+                nCurNo = Convert.ToInt32(CommonTools.ReadConfig("MessageNo"));
 
                 // News is fetched only when the server number is higher than the MessageNo config
                 // value. It is shown later in MainForm1_Load, where the form can own the dialog.
-                if (no > nCurNo)
+                if (latestMessageNo > nCurNo)
                 {
                     string url;
 
@@ -156,7 +154,7 @@ namespace DrariLin
                 Log.WriteLog("硬件版本 " + lblHardVer.Text);
                 Log.WriteLog("当前系统 " + Environment.OSVersion);
 
-                if (no > nCurNo)
+                if (latestMessageNo > nCurNo)
                 {
                     FrmMessage frmMessage = new FrmMessage();
                     frmMessage.message = message;
@@ -205,11 +203,10 @@ namespace DrariLin
 
             if (m.Msg == 0x0219)  // WM_DEVICECHANGE
             {
-                string vid = "";
-                string pid = "";
+                string bus = "";
+                string hardwareId = "";
                 string guid = "";
-                int WM_DEVICECHANGE_wParam = (int)m.WParam;
-                switch (WM_DEVICECHANGE_wParam)
+                switch ((int)m.WParam)
                 {
                     case 0x8004:  // USB设备拔出
                         {
@@ -217,16 +214,16 @@ namespace DrariLin
                             // "USB#VID_0403&PID_6001#<instance>#{guid}" splits on '#' into "USB",
                             // "VID_0403&PID_6001", the instance and the interface GUID. Index 2 is
                             // never compared, so any unit with this ID and interface matches.
-                            MainForm1.DEV_BROADCAST_DEVICEINTERFACE vDEV_BROADCAST_DEVICEINTERFACE = (MainForm1.DEV_BROADCAST_DEVICEINTERFACE)Marshal.PtrToStructure(m.LParam + 8, typeof(MainForm1.DEV_BROADCAST_DEVICEINTERFACE));
-                            if (vDEV_BROADCAST_DEVICEINTERFACE.dbcc_name != "")
+                            DEV_BROADCAST_DEVICEINTERFACE removed = (DEV_BROADCAST_DEVICEINTERFACE)Marshal.PtrToStructure(m.LParam + 8, typeof(DEV_BROADCAST_DEVICEINTERFACE));
+                            if (removed.dbcc_name != "")
                             {
-                                string[] split = vDEV_BROADCAST_DEVICEINTERFACE.dbcc_name.Split('#');
+                                string[] split = removed.dbcc_name.Split('#');
                                 if (split.Count() > 3)
                                 {
-                                    vid = split[0];
-                                    pid = split[1];
+                                    bus = split[0];
+                                    hardwareId = split[1];
                                     guid = split[3];
-                                    if (vid == "USB" && pid == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
+                                    if (bus == "USB" && hardwareId == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
                                     {
                                         Log.WriteLog("有设备拔出");
                                         //设备拔出
@@ -238,16 +235,16 @@ namespace DrariLin
                         break;
                     case 0x8000: // USB设备插上
                         {
-                            MainForm1.DEV_BROADCAST_DEVICEINTERFACE vDEV_BROADCAST_DEVICEINTERFACE = (MainForm1.DEV_BROADCAST_DEVICEINTERFACE)Marshal.PtrToStructure(m.LParam + 8, typeof(MainForm1.DEV_BROADCAST_DEVICEINTERFACE));
-                            if (vDEV_BROADCAST_DEVICEINTERFACE.dbcc_name != "")
+                            DEV_BROADCAST_DEVICEINTERFACE arrived = (DEV_BROADCAST_DEVICEINTERFACE)Marshal.PtrToStructure(m.LParam + 8, typeof(DEV_BROADCAST_DEVICEINTERFACE));
+                            if (arrived.dbcc_name != "")
                             {
-                                string[] split = vDEV_BROADCAST_DEVICEINTERFACE.dbcc_name.Split('#');
+                                string[] split = arrived.dbcc_name.Split('#');
                                 if (split.Count() > 3)
                                 {
-                                    vid = split[0];
-                                    pid = split[1];
+                                    bus = split[0];
+                                    hardwareId = split[1];
                                     guid = split[3];
-                                    if (vid == "USB" && pid == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
+                                    if (bus == "USB" && hardwareId == "VID_0403&PID_6001" && guid == "{219d0508-57a8-4ff5-97a1-bd86587c6c7e}")
                                     {
                                         // Arrival writes to controls and shows dialogs, so it is
                                         // posted to this form's thread, as the start runs it. Its
@@ -302,22 +299,22 @@ namespace DrariLin
                 formHeight = Convert.ToDouble(ctrlContainer.Height);
             }
 
-            foreach (Control ctrol in ctrlContainer.Controls)
+            foreach (Control ctrl in ctrlContainer.Controls)
             {
-                if (ctrol.Name.Trim() != "")
+                if (ctrl.Name.Trim() != "")
                 {
                     // Stored as "centreX,centreY,width,height,fontSize", with integer halves. For
                     // btnIC (Left 82, Width 115, Top 10, Height 55) this gives "139,37,115,55,18".
-                    string controlInfo = (ctrol.Left + ctrol.Width / 2) + "," + (ctrol.Top + ctrol.Height / 2) + "," + ctrol.Width + "," + ctrol.Height + "," + ctrol.Font.Size ;
+                    string controlInfo = (ctrl.Left + ctrl.Width / 2) + "," + (ctrl.Top + ctrl.Height / 2) + "," + ctrl.Width + "," + ctrl.Height + "," + ctrl.Font.Size ;
                     // Add throws on a repeated Name, so every named control under the container
                     // must have a unique Name.
-                    ControlsInfo.Add(ctrol.Name, controlInfo);
+                    ControlsInfo.Add(ctrl.Name, controlInfo);
                 }
 
                 // UserControl internals are not recorded, so they are never rescaled and keep
                 // their own layout.
-                if (!(ctrol is UserControl) && ctrol.Controls.Count > 0)
-                    GetAllInitInfo(ctrol);
+                if (!(ctrl is UserControl) && ctrl.Controls.Count > 0)
+                    GetAllInitInfo(ctrl);
             }
         }
         #endregion
@@ -335,18 +332,18 @@ namespace DrariLin
             double[] initInfo = new double[5];
 
             //遍历窗体中的控件，重新设置控件的值
-            foreach (Control ctrol in ctrlContainer.Controls)
+            foreach (Control ctrl in ctrlContainer.Controls)
             {
                 try
                 {
-                    if (ctrol.Name.Trim() != "")
+                    if (ctrl.Name.Trim() != "")
                     {
                         // Children are rescaled before their parent, and each one always comes
                         // from its recorded original values.
-                        if (!(ctrol is UserControl) && ctrol.Controls.Count > 0)
-                            ControlsChange(ctrol);
+                        if (!(ctrl is UserControl) && ctrl.Controls.Count > 0)
+                            ControlsChange(ctrl);
 
-                        string[] controlInfo = ControlsInfo[ctrol.Name].ToString().Split(',');
+                        string[] controlInfo = ControlsInfo[ctrl.Name].Split(',');
 
                         for (int i = 0; i < 5; i++)
                         {
@@ -359,14 +356,14 @@ namespace DrariLin
                         // Example: at scaleX 1.5, btnIC's centre 139 becomes 208.5 and its width
                         // 172.5. Left = round(208.5 - 86.25) = 122 and Width =
                         // Convert.ToInt32(172.5) = 172, because Convert rounds halves to even.
-                        ctrol.Left = Convert.ToInt32((initInfo[0] * scaleX) - width / 2);
-                        ctrol.Top = Convert.ToInt32((initInfo[1] * scaleY) - height / 2);
-                        ctrol.Width = Convert.ToInt32(width);
-                        ctrol.Height = Convert.ToInt32(height);
+                        ctrl.Left = Convert.ToInt32((initInfo[0] * scaleX) - width / 2);
+                        ctrl.Top = Convert.ToInt32((initInfo[1] * scaleY) - height / 2);
+                        ctrl.Width = Convert.ToInt32(width);
+                        ctrl.Height = Convert.ToInt32(height);
                         // The font uses the smaller of the two factors so text fits in both
                         // directions. This Font constructor gives a Regular style, so any designer
                         // style is lost here.
-                        ctrol.Font = new Font(ctrol.Font.Name, float.Parse((initInfo[4] * Math.Min(scaleX, scaleY)).ToString()));
+                        ctrl.Font = new Font(ctrl.Font.Name, float.Parse((initInfo[4] * Math.Min(scaleX, scaleY)).ToString()));
                     }
                 }
                 catch
@@ -439,9 +436,9 @@ namespace DrariLin
                 // any earlier copy. It is deleted on close and when the status switch fails.
                 dbFile = Environment.CurrentDirectory + "\\LC_DB\\data.mdb";
 
-                using (FileStream wDesktopIniStream = new FileStream(dbFile, FileMode.Create))
+                using (FileStream writer = new FileStream(dbFile, FileMode.Create))
                 {
-                    wDesktopIniStream.Write(data, 0, data.Length);
+                    writer.Write(data, 0, data.Length);
                 }
             }
 
@@ -492,8 +489,8 @@ namespace DrariLin
                 IniStatus(true);
                 // retMsg holds the result of the last attempt, and that is what gets logged and
                 // shown.
-                Log.WriteLog(Lang.LangSwitch(((RetMsg)retMsg).ToString()));
-                Dlg.ShowTips(Lang.LangSwitch("FailedLinkDevice_Tip") + "\r\n" + Lang.LangSwitch(((RetMsg)retMsg).ToString()));
+                Log.WriteLog(Lang.LangSwitch(retMsg.ToString()));
+                Dlg.ShowTips(Lang.LangSwitch("FailedLinkDevice_Tip") + "\r\n" + Lang.LangSwitch(retMsg.ToString()));
                 return false;
             }
 
@@ -509,7 +506,7 @@ namespace DrariLin
                 {
                     Global.LinkDevice = false;
                     IniStatus(true);
-                    Log.WriteLog(Lang.LangSwitch(((RetMsg)retMsg).ToString()));
+                    Log.WriteLog(Lang.LangSwitch(retMsg.ToString()));
                     Dlg.ShowTips(Lang.LangSwitch("BoisSwitchFail_caption"));
                     Operation.DeviceClose();
                     Tools.DeviceUpdate(true);
@@ -947,8 +944,8 @@ namespace DrariLin
 
         private void button1_Click(object sender, EventArgs e)
         {
-            FrmRegister f4 = new FrmRegister();
-            f4.ShowDialog();
+            FrmRegister frmRegister = new FrmRegister();
+            frmRegister.ShowDialog();
         }
     }
 }
