@@ -151,7 +151,7 @@ namespace DrariLin
 
 
         /// <summary>
-        /// /获取可写入端口
+        /// 获取可写入端口
         /// </summary>
         private void GetComInfo()
         {
@@ -173,7 +173,7 @@ namespace DrariLin
         }
 
 
-        #region 窗体及其控理自适应分辨率
+        #region 窗体及其控件自适应分辨率
 
         protected void GetAllInitInfo(Control ctrlContainer)
         {
