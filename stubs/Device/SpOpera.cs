@@ -495,7 +495,7 @@ namespace CommTools
         }
 
         /// <summary>
-        /// 擦除一段：从 start 起 len 字节（调用方传入块的起始地址和长度，见 FrmHexBox.3.cs 流程4）
+        /// 擦除一段：从 start 起 len 字节（调用方传入块的起始地址和长度，见 FrmHexBox.RepairAndLock.cs 流程4）
         /// </summary>
         public static RetMsg BlockEraseData(uint nType, uint start, uint len, int timeoutMs)
         {
