@@ -233,7 +233,7 @@ namespace DrariLin
                 ControlEnable(false);
                 RetMsg retMsg = RetMsg.TProgMsgSendingFailed;
                 byte[] key = new byte[16];
-                byte[] initVIndex = new byte[16];
+                byte[] iv = new byte[16];
                 byte[] readData = new byte[mChipSize];
 
                 mReadData = null;
@@ -275,7 +275,7 @@ namespace DrariLin
                     return;
                 }
                 Buffer.BlockCopy(retData, 0, key, 0, 16);
-                Buffer.BlockCopy(retData, 16, initVIndex, 0, 16);
+                Buffer.BlockCopy(retData, 16, iv, 0, 16);
                 Buffer.BlockCopy(retData, 32, readData, 0, (int)mChipSize);
                 // 解密 ------------------------------------------------------
                 readData = AesHelper.AesDecrypt(readData, key);

@@ -228,7 +228,7 @@ namespace DrariLin
             this.btnCearFaultCodes.Text = "清故障码";
             this.btnCearFaultCodes.UseVisualStyleBackColor = true;
             this.btnCearFaultCodes.Visible = false;
-            this.btnCearFaultCodes.Click += new System.EventHandler(this.btncCearFaultCodes_Click);
+            this.btnCearFaultCodes.Click += new System.EventHandler(this.btnCearFaultCodes_Click);
             // 
             // btnReadFaultCodes
             // 

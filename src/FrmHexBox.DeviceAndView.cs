@@ -113,9 +113,9 @@ namespace DrariLin
             {
                 return msg;
             }
-            // Chips in mSetVoltageValue go through an adapter. After power-on, wait 500 ms before
+            // Chips in mSetVoltageChipTypes go through an adapter. After power-on, wait 500 ms before
             // its info can be read.
-            if (mSetVoltageValue.Contains(nChipType))
+            if (mSetVoltageChipTypes.Contains(nChipType))
             {
                 //6.5  IMMO待机状态   适配器是否需要升级
                 System.Threading.Thread.Sleep(500);
@@ -183,7 +183,7 @@ namespace DrariLin
             }
 
             //7. 设置VDD电压
-            if (mSetVoltageValue.Contains(nChipType))
+            if (mSetVoltageChipTypes.Contains(nChipType))
             {
                 System.Threading.Thread.Sleep(500);
                 msg = Operation.SetVoltageValue(mVoltageID, mVDD);
@@ -746,7 +746,7 @@ namespace DrariLin
         /// </summary>
         private void ControlEnable(bool enable)
         {
-            if (!mSetVoltageValue.Contains(mChipType))
+            if (!mSetVoltageChipTypes.Contains(mChipType))
             {
                 // The voltage panel is detached for chips without VDD setting. Nothing here
                 // reattaches it.
@@ -927,7 +927,7 @@ namespace DrariLin
             }
 
             //故障码相关按键
-            if (mFaultCodes.Contains(mCarType) && Global.FlowStyle == FlowStyle.DD)
+            if (mFaultCodeCarTypes.Contains(mCarType) && Global.FlowStyle == FlowStyle.DD)
             {
                 btnOpen.Visible = false;
                 if (mCarType == "5")

@@ -50,11 +50,11 @@ namespace DrariLin
                         int len = faultCodes.Length / 4;
                         for (int i = 0; i < len; i++)
                         {
-                            byte[] num = new byte[4];
-                            System.Buffer.BlockCopy(faultCodes, i * 4, num, 0, 4);
+                            byte[] record = new byte[4];
+                            System.Buffer.BlockCopy(faultCodes, i * 4, record, 0, 4);
                             string tx = "Num " + (i + 1).ToString() + ":";
                             string sae;
-                            tx += Tools.GetFaultCodesInfo(num, out sae);
+                            tx += Tools.GetFaultCodesInfo(record, out sae);
                             // Codes whose SAE text is listed in mRedFaultCodes are logged with the
                             // false flag, the same flag used for failures.
                             if (this.mRedFaultCodes.Contains(sae))
@@ -177,22 +177,22 @@ namespace DrariLin
                         int len = faultCodes.Length / 4;
                         for (int i = 0; i < len; i++)
                         {
-                            byte[] num = new byte[4];
-                            System.Buffer.BlockCopy(faultCodes, i * 4, num, 0, 4);
+                            byte[] record = new byte[4];
+                            System.Buffer.BlockCopy(faultCodes, i * 4, record, 0, 4);
                             string sae = "";
-                            string tx = Tools.GetFaultCodesInfo(num, out sae);
+                            string tx = Tools.GetFaultCodesInfo(record, out sae);
                             // Only the code text is stored, without the "Num n:" prefix, so the
                             // before/after comparison does not depend on a code's position in the
                             // list.
                             before.Add(tx);
-                            string aa = "Num " + (i + 1).ToString() + ":" + tx;
+                            string line = "Num " + (i + 1).ToString() + ":" + tx;
                             if (this.mRedFaultCodes.Contains(sae))
                             {
-                                this.MessageTips(aa, false);
+                                this.MessageTips(line, false);
                             }
                             else
                             {
-                                this.MessageTips(aa, true);
+                                this.MessageTips(line, true);
                             }
                         }
                         MessageTips(Lang.LangSwitch(ret.ToString()), true);
@@ -248,19 +248,19 @@ namespace DrariLin
                         int len = faultCodes.Length / 4;
                         for (int i = 0; i < len; i++)
                         {
-                            byte[] num = new byte[4];
-                            System.Buffer.BlockCopy(faultCodes, i * 4, num, 0, 4);
+                            byte[] record = new byte[4];
+                            System.Buffer.BlockCopy(faultCodes, i * 4, record, 0, 4);
                             string sae = "";
-                            string tx = Tools.GetFaultCodesInfo(num, out sae);
+                            string tx = Tools.GetFaultCodesInfo(record, out sae);
                             after.Add(tx);
-                            string aa = "Num " + (i + 1).ToString() + ":" + tx;
+                            string line = "Num " + (i + 1).ToString() + ":" + tx;
                             if (this.mRedFaultCodes.Contains(sae))
                             {
-                                this.MessageTips(aa, false);
+                                this.MessageTips(line, false);
                             }
                             else
                             {
-                                this.MessageTips(aa, true);
+                                this.MessageTips(line, true);
                             }
                         }
                         MessageTips(Lang.LangSwitch(ret.ToString()), true);
@@ -302,24 +302,23 @@ namespace DrariLin
                 // separately. For example, before {A, B, B} and after {A} gives a reduced list of
                 // {B, B}.
                 List<string> newlyAdded = new List<string>(); 
-                List<string> needRemoval = new List<string>();
+                List<string> reduced = new List<string>();
                 foreach (string item in before)
                 {
                     if (!after.Contains(item))
                     {
-                        needRemoval.Add(item); 
+                        reduced.Add(item); 
                     }
                 }
 
-                int cntt = 0;
-                if (needRemoval.Count > 0)
+                int reducedNo = 0;
+                if (reduced.Count > 0)
                 {
-                    MessageTips(Lang.LangSwitch("ReducedFaultCodes_TIP") + needRemoval.Count.ToString(), true);
-                    foreach (string cp in needRemoval)
+                    MessageTips(Lang.LangSwitch("ReducedFaultCodes_TIP") + reduced.Count.ToString(), true);
+                    foreach (string cp in reduced)
                     {
-                        cntt++;
-                        string str11 = "Num " + cntt.ToString() + ":" + cp;
-                        MessageTips(str11, true);
+                        reducedNo++;
+                        MessageTips("Num " + reducedNo.ToString() + ":" + cp, true);
                     }
                 }
 
@@ -333,14 +332,14 @@ namespace DrariLin
                     }
                 }
 
-                int cnttf = 0;
+                int addedNo = 0;
                 if (newlyAdded.Count > 0)
                 {
                     MessageTips(Lang.LangSwitch("NewlyAddedFaultCodes_TIP") + newlyAdded.Count.ToString(), true);
                     foreach (string item in newlyAdded)
                     {
-                        cnttf++;
-                        string tx = "Num " + cnttf.ToString() + ":" + item;
+                        addedNo++;
+                        string tx = "Num " + addedNo.ToString() + ":" + item;
                         MessageTips(tx, true);
                     }
                 }
@@ -393,19 +392,19 @@ namespace DrariLin
                         int len = faultCodes.Length / 4;
                         for (int i = 0; i < len; i++)
                         {
-                            byte[] num = new byte[4];
-                            System.Buffer.BlockCopy(faultCodes, i * 4, num, 0, 4);
+                            byte[] record = new byte[4];
+                            System.Buffer.BlockCopy(faultCodes, i * 4, record, 0, 4);
                             string sae = "";
-                            string tx = Tools.GetFaultCodesInfo(num, out sae);
+                            string tx = Tools.GetFaultCodesInfo(record, out sae);
                             before.Add(tx);
-                            string aa = "Num " + (i + 1).ToString() + ":" + tx;
+                            string line = "Num " + (i + 1).ToString() + ":" + tx;
                             if (this.mRedFaultCodes.Contains(sae))
                             {
-                                this.MessageTips(aa, false);
+                                this.MessageTips(line, false);
                             }
                             else
                             {
-                                this.MessageTips(aa, true);
+                                this.MessageTips(line, true);
                             }
                         }
                         MessageTips(Lang.LangSwitch(ret.ToString()), true);
@@ -475,15 +474,15 @@ namespace DrariLin
                 uint chipSize = this.mChipSize;
                 uint chipType = this.mChipType;
                 uint baddr = this.mBAddr;
-                byte[] mData = null;
+                byte[] chipData = null;
                 List<string> before = new List<string>();
                 List<string> after = new List<string>();
-                byte[] arr = new byte[16];
-                byte[] b = new byte[16];
+                byte[] key = new byte[16];
+                byte[] iv = new byte[16];
                 // This buffer is sized from mChipSize before the 0xff0004 override runs. The
                 // override changes only the local chipSize, so the later copy of mChipSize bytes
                 // from the reply still fits.
-                byte[] array = new byte[chipSize];
+                byte[] image = new byte[chipSize];
                 RetMsg ret = RetMsg.RM_OK;
 
                 // For this type the read uses a different chip type and fetches 32 bytes from
@@ -505,8 +504,8 @@ namespace DrariLin
                 }
 
                 MessageTips(Lang.LangSwitch("Reading_TIP"), true);
-                mData = null;
-                ret = this.HexReadDataAddrSub(out mData, chipType, 0, 0, baddr, chipSize);
+                chipData = null;
+                ret = this.HexReadDataAddrSub(out chipData, chipType, 0, 0, baddr, chipSize);
                 if (ret != RetMsg.RM_OK)
                 {
                     MessageTips(Lang.LangSwitch(ret.ToString()), false);
@@ -523,13 +522,13 @@ namespace DrariLin
                     // makes BlockCopy throw, and the catch below reports it.
                     mWriteData = new byte[this.mChipSize];
                     string selectedFilePath = "";
-                    byte[] b2 = Interaction.FileHandle.OpenFile(out selectedFilePath, "File(*.bin;*.DF)|*.bin;*.DF");
-                    System.Buffer.BlockCopy(b2, 0, mWriteData, 0, b2.Length);           
-                    System.Buffer.BlockCopy(mData, 0, mWriteData, b2.Length, mData.Length);      
+                    byte[] fileData = Interaction.FileHandle.OpenFile(out selectedFilePath, "File(*.bin;*.DF)|*.bin;*.DF");
+                    System.Buffer.BlockCopy(fileData, 0, mWriteData, 0, fileData.Length);           
+                    System.Buffer.BlockCopy(chipData, 0, mWriteData, fileData.Length, chipData.Length);      
                 }
                 else
                 {
-                    mWriteData = mData;
+                    mWriteData = chipData;
                 }
 
                 this.HexShow(this.mWriteData);
@@ -540,28 +539,28 @@ namespace DrariLin
                     MessageTips(Lang.LangSwitch("UserCancelHexs_Tip"), false);
                     return;
                 }
-                byte[] by3 = null;
-                if (GetSendByte(mAlgNum, 0, 0, 1, this.mWriteData, out by3))
+                byte[] packet = null;
+                if (GetSendByte(mAlgNum, 0, 0, 1, this.mWriteData, out packet))
                 {
-                    byte[] by;
+                    byte[] retData;
                     int retAlg = 0;
                     Log.WriteLog("远程算法调用气囊修复");
                     // mChipSize + 34 is passed as the expected reply length. The reply is split
-                    // into three parts: bytes 0-15 go into arr, bytes 16-31 go into b, and
+                    // into three parts: bytes 0-15 go into key, bytes 16-31 go into iv, and
                     // mChipSize data bytes start at offset 32. For example, with mChipSize 1024
                     // the data occupies bytes 32 to 1055.
-                    if (ReqAlgServer(true, by3, (int)this.mChipSize + 34, out by, out retAlg))
+                    if (ReqAlgServer(true, packet, (int)this.mChipSize + 34, out retData, out retAlg))
                     {
                         // A retAlg of 1 hands the reply to ErrCode and stops before anything is
                         // written to the chip.
                         if (1 == retAlg)
                         {
-                            ErrCode(by);
+                            ErrCode(retData);
                             return;
                         }
-                        System.Buffer.BlockCopy(by, 0, arr, 0, 16);
-                        System.Buffer.BlockCopy(by, 16, b, 0, 16);
-                        System.Buffer.BlockCopy(by, 32, array, 0, (int)this.mChipSize);
+                        System.Buffer.BlockCopy(retData, 0, key, 0, 16);
+                        System.Buffer.BlockCopy(retData, 16, iv, 0, 16);
+                        System.Buffer.BlockCopy(retData, 32, image, 0, (int)this.mChipSize);
                     }
                     else
                     {
@@ -576,11 +575,11 @@ namespace DrariLin
                 }
                 // Only the 16 bytes from the start of the reply are passed to AesDecrypt as the
                 // key.
-                array = AesHelper.AesDecrypt(array, arr);
+                image = AesHelper.AesDecrypt(image, key);
 
-                this.HexShow(array);
+                this.HexShow(image);
                 // The decrypted data replaces mWriteData before WriteChip(1) runs.
-                this.mWriteData = array;
+                this.mWriteData = image;
                 ret = this.WriteChip(1);
                 if (ret != RetMsg.RM_OK)
                 {
@@ -636,19 +635,19 @@ namespace DrariLin
                         int len = faultCodes.Length / 4;
                         for (int i = 0; i < len; i++)
                         {
-                            byte[] num = new byte[4];
-                            System.Buffer.BlockCopy(faultCodes, i * 4, num, 0, 4);
+                            byte[] record = new byte[4];
+                            System.Buffer.BlockCopy(faultCodes, i * 4, record, 0, 4);
                             string sae = "";
-                            string tx = Tools.GetFaultCodesInfo(num, out sae);
+                            string tx = Tools.GetFaultCodesInfo(record, out sae);
                             before.Add(tx);
-                            string aa = "Num " + (i + 1).ToString() + ":" + tx;
+                            string line = "Num " + (i + 1).ToString() + ":" + tx;
                             if (this.mRedFaultCodes.Contains(sae))
                             {
-                                this.MessageTips(aa, false);
+                                this.MessageTips(line, false);
                             }
                             else
                             {
-                                this.MessageTips(aa, true);
+                                this.MessageTips(line, true);
                             }
                         }
                         MessageTips(Lang.LangSwitch(ret.ToString()), true);
@@ -786,19 +785,19 @@ namespace DrariLin
                         int len = faultCodes.Length / 4;
                         for (int i = 0; i < len; i++)
                         {
-                            byte[] num = new byte[4];
-                            System.Buffer.BlockCopy(faultCodes, i * 4, num, 0, 4);
+                            byte[] record = new byte[4];
+                            System.Buffer.BlockCopy(faultCodes, i * 4, record, 0, 4);
                             string sae = "";
-                            string tx = Tools.GetFaultCodesInfo(num, out sae);
+                            string tx = Tools.GetFaultCodesInfo(record, out sae);
                             before.Add(tx);
-                            string aa = "Num " + (i + 1).ToString() + ":" + tx;
+                            string line = "Num " + (i + 1).ToString() + ":" + tx;
                             if (this.mRedFaultCodes.Contains(sae))
                             {
-                                this.MessageTips(aa, false);
+                                this.MessageTips(line, false);
                             }
                             else
                             {
-                                this.MessageTips(aa, true);
+                                this.MessageTips(line, true);
                             }
                         }
                         MessageTips(Lang.LangSwitch(ret.ToString()), true);

@@ -407,8 +407,8 @@ namespace DrariLin
                 // Cleared first so a failed or empty read cannot show or save the previous result.
                 mReadData = null;
                 ControlEnable(false);
-                RetMsg aa = ReadChip(1);
-                if (aa == RetMsg.OK)
+                RetMsg ret = ReadChip(1);
+                if (ret == RetMsg.OK)
                 {
                     if (mReadData == null)
                     {
@@ -418,7 +418,7 @@ namespace DrariLin
                     MessageTips(Lang.LangSwitch("ReadComplete_TIP"), true);
                     // Blocks the calling thread for 30 seconds. The device stays powered until the
                     // finally below.
-                    if (mWaitMinite.Contains(mChipType))  //部分芯片读取后需等30秒
+                    if (mWaitAfterRead.Contains(mChipType))  //部分芯片读取后需等30秒
                     {
                         MessageTips(Lang.LangSwitch("waite_minute_TIP"), true);
                         System.Threading.Thread.Sleep(30000);
@@ -429,7 +429,7 @@ namespace DrariLin
                         // Invoke runs the save on the UI thread and waits until it returns. The
                         // time stamp uses hyphens because colons are not allowed in Windows file
                         // names.
-                        Action aa1 =
+                        Action saveDump =
                             delegate()
                             {
                                 FileHandle.SaveFile(this, true, Global.DevId, mChipType, mReadData, mSaveName + " " +
@@ -437,7 +437,7 @@ namespace DrariLin
                                 MessageTips(Lang.LangSwitch("FileSaveOKHexs_Tip"), true);
                                 Dlg.ShowTips(this, Lang.LangSwitch("FileSaveOKHexs_Tip"));
                             };
-                        Invoke(aa1);
+                        Invoke(saveDump);
                         // For chip type 821 the data now in the hex view is written straight back
                         // after the dump is saved. Write's own finally powers off and closes the
                         // device, so the controls are disabled again and the device is reopened
@@ -456,8 +456,8 @@ namespace DrariLin
                 else
                 {
                     mReadData = null;
-                    MessageTips(Lang.LangSwitch(aa.ToString()), false);
-                    Dlg.ShowTips(this, Lang.LangSwitch(aa.ToString()));
+                    MessageTips(Lang.LangSwitch(ret.ToString()), false);
+                    Dlg.ShowTips(this, Lang.LangSwitch(ret.ToString()));
                 }
             }
             catch (Exception ex)
@@ -482,16 +482,16 @@ namespace DrariLin
             try
             {
                 ControlEnable(false);
-                RetMsg aa = WriteChip(1);
-                if (aa == RetMsg.OK)
+                RetMsg ret = WriteChip(1);
+                if (ret == RetMsg.OK)
                 {
                     MessageTips(Lang.LangSwitch("WriteComplete_TIP"), true);
                     Dlg.ShowTips(this, Lang.LangSwitch("WriteComplete_TIP"));
                 }
                 else
                 {
-                    MessageTips(Lang.LangSwitch(aa.ToString()), false);
-                    Dlg.ShowTips(this, Lang.LangSwitch(aa.ToString()));
+                    MessageTips(Lang.LangSwitch(ret.ToString()), false);
+                    Dlg.ShowTips(this, Lang.LangSwitch(ret.ToString()));
                 }
                 mWriteData = null;
             }
@@ -518,8 +518,8 @@ namespace DrariLin
             try
             {
                 ControlEnable(false);
-                RetMsg aa = ReadChip(1);
-                if (aa == RetMsg.OK)
+                RetMsg ret = ReadChip(1);
+                if (ret == RetMsg.OK)
                 {
                     if (mReadData != null)
                     {
@@ -554,8 +554,8 @@ namespace DrariLin
                 }
                 else
                 {
-                    MessageTips(Lang.LangSwitch(aa.ToString()), false);
-                    Dlg.ShowTips(this, Lang.LangSwitch(aa.ToString()));
+                    MessageTips(Lang.LangSwitch(ret.ToString()), false);
+                    Dlg.ShowTips(this, Lang.LangSwitch(ret.ToString()));
                 }
             }
             catch (Exception ex)
@@ -600,25 +600,25 @@ namespace DrariLin
 
                 ControlEnable(false);
                 MessageTips(Lang.LangSwitch("CheckingDevice_TIP"), true);
-                RetMsg aa = RetMsg.OK;
+                RetMsg ret = RetMsg.OK;
                 // Checks the device before erasing; any failure is shown and stops here.
-                aa = BasicOperation(this , mChipType, true, 0, 0);
-                if (aa != RetMsg.OK)
+                ret = BasicOperation(this , mChipType, true, 0, 0);
+                if (ret != RetMsg.OK)
                 {
-                    MessageTips(Lang.LangSwitch(aa.ToString()), false);
-                    Dlg.ShowTips(this, Lang.LangSwitch(aa.ToString()));
+                    MessageTips(Lang.LangSwitch(ret.ToString()), false);
+                    Dlg.ShowTips(this, Lang.LangSwitch(ret.ToString()));
                     return;
                 }
 
                 MessageTips(Lang.LangSwitch("EraseData_Tip"), true);
-                aa = EraseData();
+                ret = EraseData();
                 // BREAK ends without any message. The finally still powers off and closes the
                 // device.
-                if (aa == RetMsg.BREAK)
+                if (ret == RetMsg.BREAK)
                 {
                     return;
                 }
-                if (aa == RetMsg.OK)
+                if (ret == RetMsg.OK)
                 {
                     if (mArrBtnErase.Contains(mChipType))
                     {

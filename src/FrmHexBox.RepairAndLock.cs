@@ -26,17 +26,17 @@ namespace DrariLin
                 // step continue. Any other value is shown to the user as an error, and the flow
                 // stops.
                 RetMsg retMsg = RetMsg.TProgMsgSendingFailed;
-                uint soldering = mChipType;
-                byte[] key, initVIndex, readData, data;
+                uint chipType = mChipType;
+                byte[] key, iv, readData, data;
                 key = new byte[16];
-                initVIndex = new byte[16];
+                iv = new byte[16];
                 readData = new byte[mChipSize];
-                soldering = mChipType;
+                chipType = mChipType;
                 data = null;
                 List<string> faultcodesList = new List<string>();
                 List<string> FaultCodesRepair = new List<string>();
                 // 气囊修复流程 ===================================================================================================
-                if ((mFlowMode == "1"))
+                if (mFlowMode == "1")
                 {
                     // Flow 1 does not read the chip first. It runs the device check and then sends
                     // a zero-filled buffer of mChipSize bytes to the service.
@@ -75,7 +75,7 @@ namespace DrariLin
                             else
                             {
                                 Buffer.BlockCopy(retData, 0, key, 0, 16);
-                                Buffer.BlockCopy(retData, 16, initVIndex, 0, 16);
+                                Buffer.BlockCopy(retData, 16, iv, 0, 16);
                                 Buffer.BlockCopy(retData, 32, readData, 0, (int)mChipSize);
                             }
                         }
@@ -98,18 +98,18 @@ namespace DrariLin
                     }
                     // 流程2 ------------------------------------------------------------------------------------------------
                 }
-                else if ((mFlowMode == "2"))
+                else if (mFlowMode == "2")
                 {
                     MessageTips(Lang.LangSwitch("Start_TIP"), true);
                     MessageTips(Lang.LangSwitch("Read_fault_codes_TIP"), true);
                     MessageTips(Lang.LangSwitch("CheckingDevice_TIP"), true);
                     // Flow 2 reads the fault codes before the repair. It writes the image, clears
                     // the codes, waits and reads them again, then lists what changed.
-                    retMsg = ReadFaultCodesBasicOperation(this, soldering);
+                    retMsg = ReadFaultCodesBasicOperation(this, chipType);
 
                     if (retMsg == RetMsg.TProgMsgSendingFailed)
                     {
-                        retMsg = Operation.ReadFaultCodes(soldering, out data);
+                        retMsg = Operation.ReadFaultCodes(chipType, out data);
                         if (retMsg == RetMsg.TProgMsgSendingFailed)
                         {
                             MessageTips(Lang.LangSwitch("fault_code_TIP"), true);
@@ -178,9 +178,9 @@ namespace DrariLin
 
                     HexShow(mReadData);
                     MessageTips(Lang.LangSwitch("ReadComplete_TIP"), true);
-                    // Chip types listed in mWaitMinite get an extra 30 s pause after the read,
+                    // Chip types listed in mWaitAfterRead get an extra 30 s pause after the read,
                     // before the dump is saved and sent.
-                    if (mWaitMinite.Contains(mChipType))
+                    if (mWaitAfterRead.Contains(mChipType))
                     {
                         MessageTips(Lang.LangSwitch("waite_minute_TIP"), true);
                         System.Threading.Thread.Sleep(30000);
@@ -213,7 +213,7 @@ namespace DrariLin
                             else
                             {
                                 Buffer.BlockCopy(retData, 0, key, 0, 16);
-                                Buffer.BlockCopy(retData, 16, initVIndex, 0, 16);
+                                Buffer.BlockCopy(retData, 16, iv, 0, 16);
                                 Buffer.BlockCopy(retData, 32, readData, 0, (int)mChipSize);
                             }
                         }
@@ -228,7 +228,7 @@ namespace DrariLin
                     }
                     // 流程4 ------------------------------------------------------------------------------------------------
                 }
-                else if ((mFlowMode == "4"))
+                else if (mFlowMode == "4")
                 {
                     // AirBagRepair4 runs inside this try block, so its exceptions are caught here
                     // and the finally block still powers off and closes the device.
@@ -251,7 +251,7 @@ namespace DrariLin
 
                     HexShow(mReadData);
                     MessageTips(Lang.LangSwitch("ReadComplete_TIP"), true);
-                    if (mWaitMinite.Contains(mChipType))
+                    if (mWaitAfterRead.Contains(mChipType))
                     {
                         MessageTips(Lang.LangSwitch("waite_minute_TIP"), true);
                         System.Threading.Thread.Sleep(30000);
@@ -296,7 +296,7 @@ namespace DrariLin
                             else
                             {
                                 Buffer.BlockCopy(retData, 0, key, 0, 16);
-                                Buffer.BlockCopy(retData, 16, initVIndex, 0, 16);
+                                Buffer.BlockCopy(retData, 16, iv, 0, 16);
                                 Buffer.BlockCopy(retData, 32, readData, 0, (int)mChipSize);
                             }
                         }
@@ -346,7 +346,7 @@ namespace DrariLin
                     Dlg.ShowTips(this, Lang.LangSwitch(retMsg.ToString()));
                 }
 
-                if ((mFlowMode == "2"))
+                if (mFlowMode == "2")
                 {
 
                     // If the write failed, the fault codes are neither cleared nor read again.
@@ -356,11 +356,11 @@ namespace DrariLin
                     }
                     MessageTips(Lang.LangSwitch("Clear_fault_code_TIP"), true);
                     MessageTips(Lang.LangSwitch("CheckingDevice_TIP"), true);
-                    retMsg = ReadFaultCodesBasicOperation(this, soldering);
+                    retMsg = ReadFaultCodesBasicOperation(this, chipType);
                     if (retMsg == RetMsg.TProgMsgSendingFailed)
                     {
                         // The codes are cleared only after a fresh device check succeeds.
-                        retMsg = Operation.ClearFaultCodes(soldering);
+                        retMsg = Operation.ClearFaultCodes(chipType);
                         if (retMsg == RetMsg.TProgMsgSendingFailed)
                         {
                             MessageTips(Lang.LangSwitch(retMsg.ToString()), true);
@@ -376,10 +376,10 @@ namespace DrariLin
                     System.Threading.Thread.Sleep(5000);
                     MessageTips(Lang.LangSwitch("Read_fault_codes_TIP"), true);
                     MessageTips(Lang.LangSwitch("CheckingDevice_TIP"), true);
-                    retMsg = ReadFaultCodesBasicOperation(this, soldering);
+                    retMsg = ReadFaultCodesBasicOperation(this, chipType);
                     if (retMsg == RetMsg.TProgMsgSendingFailed)
                     {
-                        retMsg = Operation.ReadFaultCodes(soldering, out data);
+                        retMsg = Operation.ReadFaultCodes(chipType, out data);
                         if (retMsg == RetMsg.TProgMsgSendingFailed)
                         {
                             MessageTips(Lang.LangSwitch("fault_code_TIP"), true);
@@ -476,7 +476,7 @@ namespace DrariLin
         private void AirBagRepair4()
         {
             RetMsg retMsg = RetMsg.TProgMsgSendingFailed;
-            uint soldering = mChipType;
+            uint chipType = mChipType;
 
             byte[] readData = new byte[mChipSize];
 
@@ -493,7 +493,7 @@ namespace DrariLin
                 return;
             HexShow(mReadData);
             MessageTips(Lang.LangSwitch("ReadComplete_TIP"), true);
-            if (mWaitMinite.Contains(mChipType))
+            if (mWaitAfterRead.Contains(mChipType))
             {
                 MessageTips(Lang.LangSwitch("waite_minute_TIP"), true);
                 System.Threading.Thread.Sleep(30000);
@@ -522,10 +522,10 @@ namespace DrariLin
                 return;
             }
             // Detection and erase address the device as type 1274, not as mChipType.
-            soldering = 1274;
+            chipType = 1274;
             // 检测
             MessageTips(Lang.LangSwitch("CheckingDevice_TIP"), true);
-            retMsg = ODOBasicOperation(this, soldering);
+            retMsg = ODOBasicOperation(this, chipType);
             if (retMsg != RetMsg.TProgMsgSendingFailed)
             {
                 MessageTips(Lang.LangSwitch(retMsg.ToString()), false);
@@ -542,7 +542,7 @@ namespace DrariLin
                     (((uint)newData[i + 2]) << 8) + newData[i + 3];
                 uint len = (((uint)newData[i + 4]) << 24) + (((uint)newData[i + 5]) << 16) +
                     (((uint)newData[i + 6]) << 8) + newData[i + 7];
-                retMsg = Operation.BlockEraseData(soldering, addr, len);
+                retMsg = Operation.BlockEraseData(chipType, addr, len);
                 // Erasing stops at the first failed block. Blocks erased before it stay erased.
                 if (retMsg != RetMsg.TProgMsgSendingFailed)
                 {
@@ -581,10 +581,10 @@ namespace DrariLin
                 ControlEnable(false);
                 RetMsg retMsg = RetMsg.TProgMsgSendingFailed;
                 uint chipSize = mChipSize;
-                uint soldering = mChipType;
-                byte[] key, initVIndex, readData;
+                uint chipType = mChipType;
+                byte[] key, iv, readData;
                 key = new byte[16];
-                initVIndex = new byte[16];
+                iv = new byte[16];
                 readData = new byte[mChipSize];
                 // chipSize starts as mChipSize and changes only on the chip type 172 path of flow
                 // 4.
@@ -595,7 +595,7 @@ namespace DrariLin
                     {
                         uint readSize = 0;
                         MessageTips(Lang.LangSwitch("CheckingDevice_TIP"), true);
-                        retMsg = BasicOperation(this, soldering, true, 0, 0);
+                        retMsg = BasicOperation(this, chipType, true, 0, 0);
                         if (retMsg != RetMsg.TProgMsgSendingFailed)
                         {
                             MessageTips(Lang.LangSwitch(retMsg.ToString()), false);
@@ -604,7 +604,7 @@ namespace DrariLin
                         }
                         // Unlike the other calls, TProgMsgSendingFailed from DetectingDeviceStatus
                         // stops the flow with a data error. Any other result lets it go on.
-                        retMsg = Operation.DetectingDeviceStatus(soldering);
+                        retMsg = Operation.DetectingDeviceStatus(chipType);
                         if (retMsg == RetMsg.TProgMsgSendingFailed)
                         {
                             MessageTips(Lang.LangSwitch("DataError_TIP"), false);
@@ -613,17 +613,17 @@ namespace DrariLin
                         }
                         // From here on the device is addressed as type 1325. Exactly 0x8000 bytes
                         // (32768) are read from mBAddr.
-                        soldering = 1325;
+                        chipType = 1325;
                         readSize = 0x8000;
                         chipSize = readSize;
                     }
                     mReadData = null;
-                    if (soldering == 1325)
+                    if (chipType == 1325)
                     {
                         MessageTips(Lang.LangSwitch("Reading_TIP"), true);
                         // This read goes through HexReadDataAddrSub instead of ReadChip, so the
                         // device is powered off here, then given 2 s before the flow goes on.
-                        retMsg = HexReadDataAddrSub(out mReadData, soldering, 0, 0, mBAddr, chipSize);
+                        retMsg = HexReadDataAddrSub(out mReadData, chipType, 0, 0, mBAddr, chipSize);
                         Operation.PowerOffDevice();
                         System.Threading.Thread.Sleep(2000);
                     }
@@ -643,9 +643,9 @@ namespace DrariLin
                     MessageTips(Lang.LangSwitch("ReadComplete_TIP"), true);
                     this.Invoke(new Action(() =>
                     {
-                        // The file is tagged with soldering, which is 1325 on the type 172 path
+                        // The file is tagged with chipType, which is 1325 on the type 172 path
                         // and mChipType otherwise.
-                        FileHandle.SaveFile(this, true, Global.DevId, soldering, mReadData, mSaveName + " " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
+                        FileHandle.SaveFile(this, true, Global.DevId, chipType, mReadData, mSaveName + " " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
                         MessageTips(Lang.LangSwitch("FileSaveOKHexs_Tip"), true);
                     }));
                     if (Dlg.YesOrNoTips(this, Lang.LangSwitch("AskIsRepair_caption")) == DialogResult.No)
@@ -673,7 +673,7 @@ namespace DrariLin
                             else
                             {
                                 Buffer.BlockCopy(retData, 0, key, 0, 16);
-                                Buffer.BlockCopy(retData, 16, initVIndex, 0, 16);
+                                Buffer.BlockCopy(retData, 16, iv, 0, 16);
                                 Buffer.BlockCopy(retData, 32, readData, 0, (int)mChipSize);
                             }
                         }
@@ -739,7 +739,7 @@ namespace DrariLin
                             else
                             {
                                 Buffer.BlockCopy(retData, 0, key, 0, 16);
-                                Buffer.BlockCopy(retData, 16, initVIndex, 0, 16);
+                                Buffer.BlockCopy(retData, 16, iv, 0, 16);
                                 Buffer.BlockCopy(retData, 32, readData, 0, (int)mChipSize);
                             }
                         }
@@ -795,14 +795,14 @@ namespace DrariLin
             try
             {
                 uint chipSize = mChipSize;
-                uint soldering = mChipType;
+                uint chipType = mChipType;
                 RetMsg retMsg = RetMsg.TProgMsgSendingFailed;
 
                 MessageTips(Lang.LangSwitch("CheckingDevice_TIP"), true);
-                retMsg = BasicOperation(this, soldering, true, 0, 0);
+                retMsg = BasicOperation(this, chipType, true, 0, 0);
                 if (retMsg == RetMsg.TProgMsgSendingFailed)
                 {
-                    retMsg = Operation.SetLock(soldering, chipSize);
+                    retMsg = Operation.SetLock(chipType, chipSize);
                     if (retMsg == RetMsg.TProgMsgSendingFailed)
                     {
                         // On success the result is shown both in the log and in a dialog. A
@@ -842,15 +842,15 @@ namespace DrariLin
             try
             {
                 uint chipSize = mChipSize;
-                uint soldering = mChipType;
+                uint chipType = mChipType;
                 RetMsg retMsg = RetMsg.TProgMsgSendingFailed;
 
                 MessageTips(Lang.LangSwitch("CheckingDevice_TIP"), true);
-                retMsg = BasicOperation(this, soldering, true, 0, 0);
+                retMsg = BasicOperation(this, chipType, true, 0, 0);
                 if (retMsg == RetMsg.TProgMsgSendingFailed)
                 {
                     // SetUnLock runs only when BasicOperation returned the continue value.
-                    retMsg = Operation.SetUnLock(soldering, chipSize);
+                    retMsg = Operation.SetUnLock(chipType, chipSize);
                     if (retMsg == RetMsg.TProgMsgSendingFailed)
                     {
                         MessageTips(Lang.LangSwitch(retMsg.ToString()), true);

@@ -43,12 +43,12 @@ namespace DrariLin
         private readonly uint[] mArrBtnErase   = { 0xAC, 0x100, 0x108, 0x107, 0x396, 0x397, 0x10A, 0x10B, 0x104, 0x105, 0x101, 0x102, 0x52D };
         private readonly uint[] mArrEEPROM     = { 0xAC, 0x107, 0x396, 0x10A, 0x104, 0x101 };
         private readonly uint[] mArrDFLASH     = { 0x100, 0x108, 0x397, 0x10B, 0x105, 0x102, 0x52D };
-        private readonly uint[] mWaitMinite    = { 0x4FE, 0x4F9, 0x4FB, 0x4FC, 0x4FD, 0x502, 0x4FF, 0x500, 0x501, 0x4BD, 0x4BE, 0x4BF, 0x4C0, 0x4CA, 0x4C9, 0x4D8, 
+        private readonly uint[] mWaitAfterRead    = { 0x4FE, 0x4F9, 0x4FB, 0x4FC, 0x4FD, 0x502, 0x4FF, 0x500, 0x501, 0x4BD, 0x4BE, 0x4BF, 0x4C0, 0x4CA, 0x4C9, 0x4D8, 
                                                     0x4D9, 0x4F6, 0x4F5, 0x4F4, 0x4F7, 0x647, 0x4B5, 0x4BB, 0x4B8, 0x4B9, 0x4BA, 0x4C6, 0x4C7, 0x4C5, 0x4C8, 0x4BC };
-        private readonly string[] mFaultCodes  = { "1", "2", "3", "4", "5" };
+        private readonly string[] mFaultCodeCarTypes  = { "1", "2", "3", "4", "5" };
         private readonly string[] mRedFaultCodes  = { "B1231", "B1342", "B1401", "B1406", "B1421", "B1422", "B1425", "B1426", "B1620", "B1650", "B1651", "B1652", "B1659", "B1193", "B1000", "B1004", "B1932", "B193F", "U3000", "B1061", "B1201", "B1200", "B1206", "B127F", "B1216", "B1095", "B1098", "B10D0", "U127F", "B284B", "B12B5", "B1B00", "B1215", "B121C", "B121B", "B1218", "B1062", "B1061", "B10EF", "B158F", "B1592" };
         private readonly uint[] mCombinChip    = { 0xFF0000, 0xFF0001, 0xFF0003, 0xFF0004, 0xFF0005 };
-        private readonly uint[] mSetVoltageValue = { 0x4B4, 0x4B5, 0x4B6, 0x4B7, 0x4B8, 0x4B9, 0x4BA, 0x4BB, 0x4BC, 0x4BD, 0x4BE, 0x4BF, 0x4C2, 0x4C3, 0x4C4, 0x4C5, 
+        private readonly uint[] mSetVoltageChipTypes = { 0x4B4, 0x4B5, 0x4B6, 0x4B7, 0x4B8, 0x4B9, 0x4BA, 0x4BB, 0x4BC, 0x4BD, 0x4BE, 0x4BF, 0x4C2, 0x4C3, 0x4C4, 0x4C5, 
                                                     0x4C6, 0x4C7, 0x4C8, 0x4C9, 0x4CA, 0x4D8, 0x4D9, 0x4DB, 0x4DC, 0x4DD, 0x4DE, 0x4F4, 0x4F5, 0x4F6, 0x4F7, 0x4F8, 
                                                     0x4F9, 0x4FA, 0x4FB, 0x4FC, 0x4FD, 0x4FE, 0x4FF, 0x500, 0x501, 0x502, 0x506, 0x507, 0x508, 0x509, 0x50A, 0x50B, 
                                                     0x50C, 0x50D, 0x50E, 0x50F, 0x510, 0x511, 0x512, 0x513, 0x514, 0x515, 0x516, 0x517, 0x518, 0x519, 0x51A, 0x51B, 
@@ -310,10 +310,10 @@ namespace DrariLin
                     }
                     else if (Global.FlowStyle == FlowStyle.DD)
                     {
-                        // mFaultCodes holds "1" to "5". Type "5" reads and then clears fault codes
+                        // mFaultCodeCarTypes holds "1" to "5". Type "5" reads and then clears fault codes
                         // directly. Types "1" to "4" go through the collision-records button,
                         // which picks a variant by the same value.
-                        if (mFaultCodes.Contains(mCarType))
+                        if (mFaultCodeCarTypes.Contains(mCarType))
                         {
                             if (mCarType == "5")
                             {
@@ -411,8 +411,7 @@ namespace DrariLin
         /// </summary>
         private void hexBox_DragDrop(object sender, DragEventArgs e)
         {
-            var data = e.Data.GetData(DataFormats.FileDrop);
-            var fileName = (string[])data;
+            var fileName = (string[])e.Data.GetData(DataFormats.FileDrop);
             // Only a single dropped file is opened. Dropping several files at once does nothing.
             if (fileName.Length == 1)
             {
@@ -784,7 +783,7 @@ namespace DrariLin
             Global.WorkThread.Start();
         }
 
-        private void btncCearFaultCodes_Click(object sender, EventArgs e)
+        private void btnCearFaultCodes_Click(object sender, EventArgs e)
         {
             Global.WorkThread = new Thread(ClearFaultCodes);
             Global.WorkThread.IsBackground = true;
@@ -864,12 +863,12 @@ namespace DrariLin
                         XmlNode oneNode = childNode.SelectSingleNode("//Row");
                         // Size, ChipType, BA and xpSize are hexadecimal text. For example, Size
                         // "8000" gives 32768 bytes. xpDataTranstion is decimal.
-                        mChipSize = Convert.ToUInt32((oneNode.SelectSingleNode("Size").InnerText.ToString()), 16);
-                        mAutoName = Convert.ToString(oneNode.SelectSingleNode("AutoName").InnerText);//当前加载的芯片名称
-                        mChipType = Convert.ToUInt32((oneNode.SelectSingleNode("ChipType").InnerText.ToString()), 16);
-                        mBAddr = Convert.ToUInt32(oneNode.SelectSingleNode("BA").InnerText.ToString(), 16);//起始地址
-                        mXPSize = Convert.ToInt32(oneNode.SelectSingleNode("xpSize").InnerText.ToString(), 16);
-                        mDTA = Convert.ToInt32((oneNode.SelectSingleNode("xpDataTranstion").InnerText.ToString()));
+                        mChipSize = Convert.ToUInt32(oneNode.SelectSingleNode("Size").InnerText, 16);
+                        mAutoName = oneNode.SelectSingleNode("AutoName").InnerText;//当前加载的芯片名称
+                        mChipType = Convert.ToUInt32(oneNode.SelectSingleNode("ChipType").InnerText, 16);
+                        mBAddr = Convert.ToUInt32(oneNode.SelectSingleNode("BA").InnerText, 16);//起始地址
+                        mXPSize = Convert.ToInt32(oneNode.SelectSingleNode("xpSize").InnerText, 16);
+                        mDTA = Convert.ToInt32(oneNode.SelectSingleNode("xpDataTranstion").InnerText);
                         break;
                     }
                 }
