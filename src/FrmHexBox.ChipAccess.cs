@@ -1,11 +1,9 @@
-using Be.Windows.Forms;
 using CommTools;
 using DrariLin.Interaction;
 using DrariLin.WorkFlows;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Management;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -29,7 +27,7 @@ namespace DrariLin
 			}
 			// The length check applies only to non-EEPROM types; EEPROM sizes are checked against
 			// the chip's real size below.
-			if (!((IEnumerable<uint>)this.mArrEEPROM).Contains(this.mChipType) && (uint)this.mWriteData.Length != this.mChipSize)
+			if (!this.mArrEEPROM.Contains(this.mChipType) && (uint)this.mWriteData.Length != this.mChipSize)
 			{
 				this.MessageTips(CommTools.Lang.LangSwitch("DataSizeNotOK_Tip"), false);
 				return RetMsg.DATA_SIZE_NOT_MATCH;
@@ -40,7 +38,7 @@ namespace DrariLin
 			if (this.mChipType == 934U)
 			{
 				chipSize = this.mChipSize + 16384U;
-				data = new byte[(ulong)chipSize];
+				data = new byte[chipSize];
 				header = new byte[16384];
 				for (int i = 0; i < 16384; i++)
 				{
@@ -71,7 +69,7 @@ namespace DrariLin
 			// EEPROM types check the chip's real size before writing, except when the item is
 			// "2743". A real size of 0 gives the locked prompt and a size above 4096 gives the
 			// empty prompt. Any other mismatch gives the size prompt naming both values.
-			if (((IEnumerable<uint>)this.mArrEEPROM).Contains(this.mChipType) && "2743" != Global.ItemID)
+			if (this.mArrEEPROM.Contains(this.mChipType) && "2743" != Global.ItemID)
 			{
 				uint realSize = 0U;
 				retMsg = Operation.ReadDeviceRealSize(out realSize, this.mChipType);
@@ -83,7 +81,7 @@ namespace DrariLin
 				}
 				string tip = "";
 				bool needErase = false;
-				if (((IEnumerable<uint>)this.mArrEEPROM).Contains(this.mChipType))
+				if (this.mArrEEPROM.Contains(this.mChipType))
 				{
 					if (0U == realSize)
 					{
@@ -191,7 +189,7 @@ namespace DrariLin
 				chipType = 864U;
 				address = 14622720U;
 				size = 32768U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 0, data, 0, (int)size);
 				this.MessageTips(CommTools.Lang.LangSwitch("CheckingDevice_TIP"), true);
 				retMsg = this.BasicOperation(this, chipType, true, 0, 1);
@@ -225,7 +223,7 @@ namespace DrariLin
 				chipType = 865U;
 				address = 16515072U;
 				size = 262144U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 32768, data, 0, (int)size);
 				// Later checks pass 1 where the first check passed 0.
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
@@ -243,7 +241,7 @@ namespace DrariLin
 				chipType = 866U;
 				address = 14614528U;
 				size = 512U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 294912, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -282,7 +280,7 @@ namespace DrariLin
 				chipType = 1208U;
 				address = 4280287232U;
 				size = 32768U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 0, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -300,7 +298,7 @@ namespace DrariLin
 				chipType = 1209U;
 				address = 16777216U;
 				size = 32768U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 32768, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -317,7 +315,7 @@ namespace DrariLin
 				chipType = 1210U;
 				address = 0U;
 				size = 1048576U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 65536, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -334,7 +332,7 @@ namespace DrariLin
 				chipType = 1212U;
 				address = 0U;
 				size = 32U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 1114112, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -389,7 +387,7 @@ namespace DrariLin
 				chipType = 1208U;
 				address = 4280287232U;
 				size = 32768U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 0, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -407,7 +405,7 @@ namespace DrariLin
 				chipType = 1209U;
 				address = 16777216U;
 				size = 32768U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 32768, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -424,7 +422,7 @@ namespace DrariLin
 				chipType = 1211U;
 				address = 0U;
 				size = 524288U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 65536, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -441,7 +439,7 @@ namespace DrariLin
 				chipType = 1212U;
 				address = 0U;
 				size = 32U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 589824, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -495,7 +493,7 @@ namespace DrariLin
 				chipType = 1214U;
 				address = 0U;
 				size = 65536U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 0, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -513,7 +511,7 @@ namespace DrariLin
 				chipType = 1215U;
 				address = 0U;
 				size = 32768U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 65536, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -530,7 +528,7 @@ namespace DrariLin
 				chipType = 1213U;
 				address = 0U;
 				size = 2097152U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 98304, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -547,7 +545,7 @@ namespace DrariLin
 				chipType = 1216U;
 				address = 0U;
 				size = 64U;
-				data = new byte[(ulong)size];
+				data = new byte[size];
 				Buffer.BlockCopy(this.mWriteData, 2195456, data, 0, (int)size);
 				retMsg = this.BasicOperation(this, chipType, true, 1, 1);
 				if (retMsg != RetMsg.DEV_OK)
@@ -589,7 +587,7 @@ namespace DrariLin
 			RetMsg retMsg = RetMsg.INVILED_PARAM;
 			uint size = this.mChipSize;
 			uint chipType = this.mChipType;
-			if (((IEnumerable<uint>)this.mArrBtnErase).Contains(this.mChipType))
+			if (this.mArrBtnErase.Contains(this.mChipType))
 			{
 				uint realSize = 0U;
 				retMsg = Operation.ReadDeviceRealSize(out realSize, this.mChipType);
@@ -646,7 +644,7 @@ namespace DrariLin
 			RetMsg retMsg = RetMsg.INVILED_PARAM;
 			uint blockSize = 1024U;
 			uint offset = 0U;
-			byData = new byte[(ulong)nSize];
+			byData = new byte[nSize];
 			List<FrmHexBox.CAddrSub> regions = FrmHexBox.GetReadWriteRealAddr(0, nChipType, nStartAddr, nSize);
 			int i = 0;
 			while (i < regions.Count)
@@ -703,7 +701,7 @@ namespace DrariLin
 					}
 					else
 					{
-						CommonTools.SetAddress(ref byData, regions[i].m_nSize, offset, (uint)regions[i].m_bByte);
+						CommonTools.SetAddress(ref byData, regions[i].m_nSize, offset, regions[i].m_bByte);
 					}
 					offset += regions[i].m_nSize;
 					this.ShowProgress(offset, nSize);
@@ -744,7 +742,7 @@ namespace DrariLin
 						{
 							blockSize = remainder;
 						}
-						byte[] buffer = new byte[(ulong)blockSize];
+						byte[] buffer = new byte[blockSize];
 						Buffer.BlockCopy(byData, (int)offset, buffer, 0, buffer.Length);
 						Log.WriteLog("发送命令写入数据");
 						retMsg = SpOpera.DeviceWrite(nChipType, nStartAddr, buffer);
@@ -774,10 +772,10 @@ namespace DrariLin
 		/// Device addresses may jump while the buffer stays packed, so a region's buffer offset is
 		/// the sum of the sizes before it, not its address minus nStartAddr.
 		/// </summary>
-		public static List<FrmHexBox.CAddrSub> GetReadWriteRealAddr(int read_write, uint nChipTpye, uint nStartAddr, uint nSize)
+		public static List<FrmHexBox.CAddrSub> GetReadWriteRealAddr(int read_write, uint nChipType, uint nStartAddr, uint nSize)
 		{
 			List<FrmHexBox.CAddrSub> list = new List<FrmHexBox.CAddrSub>();
-			switch (nChipTpye)
+			switch (nChipType)
 			{
 			// nSize must be at least 32768, as the main size is a uint subtraction. The three
 			// regions add back to nSize: (nSize - 32768) + 16384 + 16384.
@@ -862,27 +860,27 @@ namespace DrariLin
 				uint mainSize = 0U;
 				uint extraSize = 0U;
 				uint extraOffset = 33554432U;
-				if (398U == nChipTpye)
+				if (398U == nChipType)
 				{
 					mainSize = 524288U;
 					extraSize = 65536U;
 				}
-				else if (399U == nChipTpye)
+				else if (399U == nChipType)
 				{
 					mainSize = 786432U;
 					extraSize = 65536U;
 				}
-				else if (400U == nChipTpye)
+				else if (400U == nChipType)
 				{
 					mainSize = 1048576U;
 					extraSize = 65536U;
 				}
-				else if (401U == nChipTpye)
+				else if (401U == nChipType)
 				{
 					mainSize = 1572864U;
 					extraSize = 131072U;
 				}
-				else if (402U == nChipTpye)
+				else if (402U == nChipType)
 				{
 					mainSize = 2097152U;
 					extraSize = 131072U;

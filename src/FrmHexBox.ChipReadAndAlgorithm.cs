@@ -315,12 +315,12 @@ namespace DrariLin
 
         /// <summary>
         /// The algorithm request behind ReqAlgServer. inData is the frame built by GetSendByte;
-        /// bufLen is the reply length the caller expects. The reply's error flag goes to len: 1
+        /// bufLen is the reply length the caller expects. The reply's error flag goes to retError: 1
         /// means outData holds an error code for ErrCode, 0 that it holds the reply data.
         /// </summary>
-        private bool AlgWebService(bool loop, byte[] inData, int bufLen, out byte[] outData, out int len)
+        private bool AlgWebService(bool loop, byte[] inData, int bufLen, out byte[] outData, out int retError)
         {
-            return AlgRequest(1, mAlgNum, loop, inData, bufLen, out outData, out object[] outParam, out len);
+            return AlgRequest(1, mAlgNum, loop, inData, bufLen, out outData, out object[] outParam, out retError);
         }
 
         /// <summary>

@@ -663,7 +663,7 @@ namespace DrariLin
             this.ResumeLayout(false);
 
         }
-        private void v()
+        private void SaveReadData()
         {
             // The time part uses hyphens because colons are not allowed in Windows file names. Two
             // saves within the same second produce the same name.

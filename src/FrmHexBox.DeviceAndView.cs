@@ -1,17 +1,13 @@
 using DrariLin.Interaction;
 using System;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Resources;
 using System.Security.Policy;
 using System.ServiceModel;
 using System.Text;
-using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using System.Linq.Expressions;
 using System.Management;
 using System.Net.NetworkInformation;
 using Be.Windows.Forms;
@@ -233,7 +229,7 @@ namespace DrariLin
                         // 0x78B0 + 16 = 0x78C0, so this length keeps the 16-byte key copy inside
                         // the write buffer.
                         if (mWriteData.Length >= 0x78C0)
-                            Buffer.BlockCopy(mWriteData, (int)0x78B0, mKey, 0, 16);
+                            Buffer.BlockCopy(mWriteData, 0x78B0, mKey, 0, 16);
                     }
 
                     byte[] version = null;
@@ -342,8 +338,8 @@ namespace DrariLin
             }
             // The voltage is little-endian in hundredths of a volt. For example, {0xB0, 0x04}
             // gives 0x04B0 = 1200, which is 12 V. data must hold at least 2 bytes.
-            int num = (int)((data[1] << 8) | data[0]);
-            double voltage = (double)num/100.0;
+            int num = (data[1] << 8) | data[0];
+            double voltage = num/100.0;
             // Convert.ToString uses the current culture, so the decimal separator may be a comma.
             MessageTips(Lang.LangSwitch("Current_output_voltage_TIP")+Convert.ToString(voltage) + "V", true);
 
@@ -454,9 +450,9 @@ namespace DrariLin
         }
         #endregion
 
-        private bool ReqAlgServer(bool loop, byte[] int_data, int buff_len, out byte[] out_data, out int len)
+        private bool ReqAlgServer(bool loop, byte[] inData, int buff_len, out byte[] out_data, out int retError)
         {
-            return AlgWebService(loop, int_data, buff_len, out out_data, out len);
+            return AlgWebService(loop, inData, buff_len, out out_data, out retError);
         }
 
         /// <summary>
@@ -465,12 +461,12 @@ namespace DrariLin
         /// before it. For example, a 10-byte payload gives packLen 34 (length bytes 00 00 00 22), a
         /// 40-byte frame, and the CRC at offset 38. Any exception returns false with out_data null.
         /// </summary>
-        private bool GetSendByte(uint index, uint gls, uint hev, byte type, byte[] int_data, out byte[] out_data)
+        private bool GetSendByte(uint algNum, uint gls, uint hev, byte type, byte[] inData, out byte[] out_data)
         {
             out_data = null;
             try
             {
-                if (int_data == null)
+                if (inData == null)
                 {
                     // A null payload produces the same 30-byte frame as an empty one.
                     byte[] bSend = new byte[4 + 24 + 2];
@@ -485,10 +481,10 @@ namespace DrariLin
                     // and the catch below returns false.
                     Buffer.BlockCopy(arrID, 0, arrPack, 0, 8);
                     arrPack[8] = type;
-                    // Only the low 16 bits of index are sent. gls, hev and ItemID are sent as 4
+                    // Only the low 16 bits of algNum are sent. gls, hev and ItemID are sent as 4
                     // bytes each, big-endian.
-                    arrPack[9] = (byte)(index >> 8);
-                    arrPack[10] = (byte)(index);
+                    arrPack[9] = (byte)(algNum >> 8);
+                    arrPack[10] = (byte)(algNum);
                     arrPack[11] = (byte)(gls >> 24);
                     arrPack[12] = (byte)(gls >> 16);
                     arrPack[13] = (byte)(gls >> 8);
@@ -508,7 +504,7 @@ namespace DrariLin
                     // This copies packLen bytes, so JiaMi must return at least packLen bytes.
                     System.Buffer.BlockCopy(arrPack, 0, bSend, 4, (int)packLen);
                     byte[] bCRC2 = new byte[2];
-                    if (CRC.CRC16CheckSum(bSend, 28, bCRC2, 2) == true)
+                    if (CRC.CRC16CheckSum(bSend, 28, bCRC2, 2))
                     {
                         System.Buffer.BlockCopy(bCRC2, 0, bSend, 28, 2);
                         out_data = bSend;
@@ -523,8 +519,8 @@ namespace DrariLin
                 }
                 else
                 {
-                    byte[] bSend = new byte[4 + 24 + int_data.Length + 2];
-                    UInt32 packLen = (UInt32)(24 + int_data.Length);
+                    byte[] bSend = new byte[4 + 24 + inData.Length + 2];
+                    UInt32 packLen = (UInt32)(24 + inData.Length);
                     bSend[0] = (byte)(packLen >> 24);
                     bSend[1] = (byte)(packLen >> 16);//PC-->SERVER UID_ICAS3|(8BYTE) 11(04)自定义返回2字节|4字节偏移|4字节长度|附带数据
                     bSend[2] = (byte)(packLen >> 8);
@@ -533,8 +529,8 @@ namespace DrariLin
                     byte[] arrID = CommonTools.StrToHexByte(Global.DevId);
                     Buffer.BlockCopy(arrID, 0, arrPack, 0, 8);
                     arrPack[8] = type;
-                    arrPack[9] = (byte)(index >> 8);
-                    arrPack[10] = (byte)(index);
+                    arrPack[9] = (byte)(algNum >> 8);
+                    arrPack[10] = (byte)(algNum);
                     arrPack[11] = (byte)(gls >> 24);
                     arrPack[12] = (byte)(gls >> 16);
                     arrPack[13] = (byte)(gls >> 8);
@@ -548,13 +544,13 @@ namespace DrariLin
                     arrPack[21] = (byte)(Convert.ToInt32(Global.ItemID) >> 8);
                     arrPack[22] = (byte)(Convert.ToInt32(Global.ItemID));
                     arrPack[23] = mVer;//IMMO标识
-                    System.Buffer.BlockCopy(int_data, 0, arrPack, 24, int_data.Length);
+                    System.Buffer.BlockCopy(inData, 0, arrPack, 24, inData.Length);
                     arrPack = Tools.JiaMi(arrPack, (int)packLen);
                     System.Buffer.BlockCopy(arrPack, 0, bSend, 4, (int)packLen);
                     byte[] bCRC2 = new byte[2];
-                    if (CRC.CRC16CheckSum(bSend, 28 + int_data.Length, bCRC2, 2) == true)
+                    if (CRC.CRC16CheckSum(bSend, 28 + inData.Length, bCRC2, 2))
                     {
-                        System.Buffer.BlockCopy(bCRC2, 0, bSend, 28 + int_data.Length, 2);
+                        System.Buffer.BlockCopy(bCRC2, 0, bSend, 28 + inData.Length, 2);
                         out_data = bSend;
                     }
                     else
@@ -698,9 +694,7 @@ namespace DrariLin
                 {
                     return;
                 }
-                Stream stream = new MemoryStream(data);
-                DynamicFileByteProvider reDynamic = new DynamicFileByteProvider(stream);
-                hexBox.ByteProvider = reDynamic;
+                hexBox.ByteProvider = new DynamicFileByteProvider(new MemoryStream(data));
 
                 // Global.HexData is set only after the provider is attached. A failure above
                 // leaves the previous data in place.

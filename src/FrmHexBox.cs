@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -7,11 +6,9 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DrariLin.Interaction;
-using Be.Windows.Forms;
 using System.Xml;
 using DrariLin.WorkFlows;
 using CommTools;
-using Timer = System.Windows.Forms.Timer;
 
 namespace DrariLin
 {
@@ -192,103 +189,103 @@ namespace DrariLin
                 // wide with a 5 px gap, so slots start at 10, 95, 180 and so on. A hidden button
                 // takes no slot.
                 int p = 10; //在page面板中的位置
-                if (btnOpen.Visible == true)
+                if (btnOpen.Visible)
                 {
                     btnOpen.Location = new Point(p, 30);
                     btnOpen.Width = 80;
                     p += 85;
                 }
-                if (btnSave.Visible == true)
+                if (btnSave.Visible)
                 {
                     btnSave.Location = new Point(p, 30);
                     btnSave.Width = 80;
                     p += 85;
                 }
-                if (btnRead.Visible == true)
+                if (btnRead.Visible)
                 {
                     btnRead.Location = new Point(p, 30);
                     btnRead.Width = 80;
                     p += 85;
                 }
-                if (btnWrite.Visible == true)
+                if (btnWrite.Visible)
                 {
                     btnWrite.Location = new Point(p, 30);
                     btnWrite.Width = 80;
                     p += 85;
                 }
-                if (btnErase.Visible == true)
+                if (btnErase.Visible)
                 {
                     btnErase.Location = new Point(p, 30);
                     btnErase.Width = 80;
                     p += 85;
                 }
-                if (btnCheck.Visible == true)
+                if (btnCheck.Visible)
                 {
                     btnCheck.Location = new Point(p, 30);
                     btnCheck.Width = 80;
                     p += 85;
                 }
-                if (btnDoLock.Visible == true)
+                if (btnDoLock.Visible)
                 {
                     btnDoLock.Location = new Point(p, 30);
                     btnDoLock.Width = 80;
                     p += 85;
                 }
-                if (btnUnLock.Visible == true)
+                if (btnUnLock.Visible)
                 {
                     btnUnLock.Location = new Point(p, 30);
                     btnUnLock.Width = 80;
                     p += 85;
                 }
-                if (btnReadBoardInfo.Visible == true)
+                if (btnReadBoardInfo.Visible)
                 {
                     btnReadBoardInfo.Location = new Point(p, 30);
                     btnReadBoardInfo.Width = 80;
                     p += 85;
                 }
-                if (btnClearBoardInfo.Visible == true)
+                if (btnClearBoardInfo.Visible)
                 {
                     btnClearBoardInfo.Location = new Point(p, 30);
                     btnClearBoardInfo.Width = 80;
                     p += 85;
                 }
-                if (btnWriteFlashAndData.Visible == true)
+                if (btnWriteFlashAndData.Visible)
                 {
                     btnWriteFlashAndData.Location = new Point(p, 30);
                     btnWriteFlashAndData.Width = 80;
                     p += 85;
                 }
-                if(btnBegin.Visible == true)
+                if(btnBegin.Visible)
                 {
                     btnBegin.Location = new Point(p, 30);
                     btnBegin.Width = 80;
                     p += 85;
                 }
-                if(btnStop.Visible == true)
+                if(btnStop.Visible)
                 {
                     btnStop.Location = new Point(p, 30);
                     btnStop.Width = 80;
                     p += 85;
                 }
-                if(btnReadFaultCodes.Visible == true)
+                if(btnReadFaultCodes.Visible)
                 {
                     btnReadFaultCodes.Location = new Point(p, 30);
                     btnReadFaultCodes.Width = 80;
                     p += 85;
                 }
-                if(btnCearFaultCodes.Visible == true)
+                if(btnCearFaultCodes.Visible)
                 {
                     btnCearFaultCodes.Location = new Point(p, 30);
                     btnCearFaultCodes.Width = 80;
                     p += 85;
                 }
-                if(btnClearCollisionRecords.Visible == true)
+                if(btnClearCollisionRecords.Visible)
                 {
                     btnClearCollisionRecords.Location = new Point(p, 30);
                     btnClearCollisionRecords.Width = 80;
                     p += 85;
                 }
-                if (btnExit.Visible == true)
+                if (btnExit.Visible)
                 {
                     btnExit.Location = new Point(p, 30);
                     btnExit.Width = 80;
