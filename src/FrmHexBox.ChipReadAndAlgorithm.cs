@@ -248,11 +248,7 @@ namespace DrariLin
                     return;
                 HexShow(mReadData);
                 MessageTips(Lang.LangSwitch("ReadComplete_TIP"), true);
-                this.Invoke(new Action(() =>
-                {
-                    FileHandle.SaveFile(this, true, Global.DevId, mChipType, mReadData, mSaveName + " " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss"));
-                    MessageTips(Lang.LangSwitch("FileSaveOKHexs_Tip"), true);
-                }));
+                this.Invoke(new Action(SaveReadData));
                 if (Dlg.YesOrNoTips(this, Lang.LangSwitch("AskIsRepair_caption")) == DialogResult.No)
                 {
                     MessageTips(Lang.LangSwitch("UserCancelHexs_Tip"), false);
