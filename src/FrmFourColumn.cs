@@ -322,6 +322,7 @@ namespace DrariLin
                     FrmHexBox frmHexBox = new FrmHexBox();
                     frmHexBox.ShowInTaskbar = false;
                     frmHexBox.ShowDialog();
+                    frmHexBox.Dispose();
                     return;
                 } else {
                     DialogResult = DialogResult.OK;

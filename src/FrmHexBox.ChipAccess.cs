@@ -604,11 +604,13 @@ namespace DrariLin
 				// Cancel returns CANCEL_BURN without erasing.
 				if (DialogResult.Cancel == frmPartion.DialogResult)
 				{
+					frmPartion.Dispose();
 					this.MessageTips(CommTools.Lang.LangSwitch("UserCancelHexs_Tip"), false);
 					return RetMsg.CANCEL_BURN;
 				}
 				uint ep = frmPartion.EP;
 				uint df = frmPartion.DF;
+				frmPartion.Dispose();
 				retMsg = Operation.EraseChip(this.mChipType, ep, df);
 				if (RetMsg.DEV_OK != retMsg)
 				{

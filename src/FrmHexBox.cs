@@ -768,6 +768,7 @@ namespace DrariLin
         {
             var view = new FrmViewAll() { MSG = rtbMessage.Rtf, ShowInTaskbar = false};
             view.ShowDialog(this);
+            view.Dispose();
         }
         private void rtbMessage_DoubleClick(object sender, EventArgs e)
         {

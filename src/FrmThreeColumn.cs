@@ -124,6 +124,7 @@ namespace DrariLin
                     FrmHexBox frmHexBox = new FrmHexBox();
                     frmHexBox.ShowInTaskbar = false;
                     frmHexBox.ShowDialog();
+                    frmHexBox.Dispose();
                     return;
                 }
                 else

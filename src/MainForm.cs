@@ -648,6 +648,7 @@ namespace DrariLin
                 FrmFourColumn frm = new FrmFourColumn();
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -663,6 +664,7 @@ namespace DrariLin
                 FrmThreeColumn frm = new FrmThreeColumn();
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -678,6 +680,7 @@ namespace DrariLin
                 FrmMcuList frm = new FrmMcuList();
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -693,6 +696,7 @@ namespace DrariLin
                 FrmFourColumn frm = new FrmFourColumn();
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -708,6 +712,7 @@ namespace DrariLin
                 FrmFourColumn frm = new FrmFourColumn();
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -735,6 +740,7 @@ namespace DrariLin
                 lblDevId.Text = Lang.LangSwitch("lblDevId");
                 lblBootTips.Text = Lang.LangSwitch("lblBootTips");
             }
+            frm.Dispose();
         }
 
         private void lblLang_Click(object sender, EventArgs e)

@@ -64,6 +64,7 @@ namespace DrariLin
                     // network work starts.
                     Process.GetCurrentProcess().Kill();
                 }
+                frmInit.Dispose();
 
                 FrmStartup startup = new FrmStartup();
                 startup.ShowInTaskbar = true;
@@ -161,6 +162,7 @@ namespace DrariLin
                     frmMessage.messageNo = messageNo;
                     frmMessage.ShowInTaskbar =true;
                     frmMessage.ShowDialog(this);
+                    frmMessage.Dispose();
                 }
             }
             catch (Exception ex)
@@ -719,6 +721,7 @@ namespace DrariLin
                     CloseFrm();
                     OpenFrm(Global.FrmHex);
                 }
+                frmThreeCells.Dispose();
             }
             catch (Exception ex)
             {
@@ -742,6 +745,7 @@ namespace DrariLin
                     CloseFrm();
                     OpenFrm(Global.FrmHex);
                 }
+                frmMcuList.Dispose();
             }
             catch (Exception ex)
             {
@@ -765,6 +769,7 @@ namespace DrariLin
                     CloseFrm();
                     OpenFrm(Global.FrmHex);
                 }
+                frmFourCells.Dispose();
             }
             catch (Exception ex)
             {
@@ -788,6 +793,7 @@ namespace DrariLin
                     CloseFrm();
                     OpenFrm(Global.FrmHex);
                 }
+                frmFourCells.Dispose();
             }
             catch (Exception ex)
             {
@@ -811,6 +817,7 @@ namespace DrariLin
                     CloseFrm();
                     OpenFrm(Global.FrmHex);
                 }
+                frmFourCells.Dispose();
             }
             catch (Exception ex)
             {
@@ -842,6 +849,7 @@ namespace DrariLin
                 lblDevId.Text = Lang.LangSwitch("lblDevId");
                 lblBootTips.Text = Lang.LangSwitch("lblBootTips");
             }
+            frmOther.Dispose();
         }
 
         private void lblHomepage_Click(object sender, EventArgs e)
@@ -946,6 +954,7 @@ namespace DrariLin
         {
             FrmRegister frmRegister = new FrmRegister();
             frmRegister.ShowDialog();
+            frmRegister.Dispose();
         }
     }
 }

@@ -112,6 +112,7 @@ namespace DrariLin.WorkFlows
                         Process.Start("UpdateSoft.exe", arg);
                         Process.GetCurrentProcess().Kill();
                     }
+                    frmUpdate.Dispose();
                 }
             }
             catch (Exception ex)
@@ -179,8 +180,9 @@ namespace DrariLin.WorkFlows
                         ressult = false;
                         clickRet = true;
                         FrmRegister frmRegister = new FrmRegister();
-                        frmRegister.ShowDialog();
-                        if (frmRegister.DialogResult == DialogResult.OK)
+                        DialogResult register = frmRegister.ShowDialog();
+                        frmRegister.Dispose();
+                        if (register == DialogResult.OK)
                         {
                             flag = Global.Client.GetDeviceServerState2(Global.Header, Global.DevId, endDate, Global.OriginAuthInfo, 0, out Global.OpenAll, out devState, out newCountDate, out newOriginAuthInfo);
                             if (flag != "1")

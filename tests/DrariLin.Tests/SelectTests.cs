@@ -201,8 +201,10 @@ namespace DrariLin.Tests
         {
             var results = new List<DialogResult>();
             string starred = null, starType = null;
+            Form list = null;
             Dialogs dialogs = Click("btnIC_Click", f =>
             {
+                list = f;
                 Global.LinkDevice = false;
                 Ok(f);
                 results.Add(f.DialogResult);
@@ -229,6 +231,8 @@ namespace DrariLin.Tests
             Assert.All(results, r => Assert.Equal(DialogResult.None, r));
             Assert.Equal(new[] { "FrmThreeColumn", Lang.LangSwitch("NoDevice_Tip"), Lang.LangSwitch("Unauthorized_Tip"), Lang.LangSwitch("EndDate_tips"), "FrmDetail" }, dialogs.Seen);
             Assert.Null(Global.FrmHex);
+            // A list left undisposed after its message boxes ends the program from the finalizer.
+            Assert.True(list.IsDisposed);
         }
     }
 }
